@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Threading;
+using System.Configuration;
+
+namespace UpperComputer
+{
+    /// <summary>
+    /// Login.xaml 的交互逻辑
+    /// </summary>
+    public partial class Login : Window
+    {
+        
+        public Login()
+        {
+            InitializeComponent();
+            Thread.Sleep(2000);
+        }
+
+        #region 登陆设置
+        public static string GetSettingString(string settingName)
+        {
+            try
+            {
+                string s = ConfigurationManager.AppSettings[settingName].ToString();
+                return s;
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+
+
+        }
+        public static void UpdateSettingString(string settingName, string valueName)
+        {
+            Configuration config1 = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+             if (ConfigurationManager.AppSettings[settingName] != null)
+                 config1.AppSettings.Settings.Remove(settingName);
+             config1.AppSettings.Settings.Add(settingName, valueName);
+             config1.Save(ConfigurationSaveMode.Modified);
+
+             System.Configuration.ConfigurationManager.RefreshSection("appSettings");
+         }
+        #endregion
+        #region 登陆
+        private void btn_login_Click(object sender, System.Windows.RoutedEventArgs e)
+            {
+                
+                string name_txt = this.txt_userName.Text;  //获取用户名
+                string pwd_txt = this.txt_Pwd.Password;
+
+                if (name_txt =="demo_user"&&pwd_txt =="CHANGE_ME")
+                {
+                    MainWindow mainwindow = new MainWindow();
+                    this.Close();
+                    mainwindow.Show();
+                }
+                else if (!App.watch_dog)
+                    MessageBox.Show("请插入加密狗", "提示");
+                else if (name_txt == Login.GetSettingString("userName") && pwd_txt == Login.GetSettingString("password"))
+                {
+                    MainWindow mainwindow = new MainWindow();
+                    this.Close();
+                    mainwindow.Show();
+                }
+                else
+                {
+                    MessageBox.Show("用户名或密码错误", "登录失败！");
+                }
+               
+            }
+        #endregion
+        #region
+
+        private void btn_exit_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            this.Close();
+            Environment.Exit(0);
+        }
+
+        #endregion
+        #region 改密码
+        private void btn_change_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            string name_txt = this.txt_userName.Text;  //获取用户名
+            string pwd_txt = this.txt_Pwd_old.Password;
+            string pwd_newtxt = this.txt_Pwd_new.Password;
+
+            if (pwd_txt == Login.GetSettingString("password"))
+            {
+                Login.UpdateSettingString("password", pwd_newtxt);
+                MessageBox.Show("修改成功", "请登录！");
+            }
+            else
+            {
+                MessageBox.Show("用户名或旧密码错误", "请重新输入！");
+            }
+        }
+
+        private void txt_userName_change_TextChanged(object sender, TextChangedEventArgs e)
+        {
+        }
+
+        private void txt_userName_TextChanged(object sender, TextChangedEventArgs e)
+        {
+        }
+
+    }
+        #endregion
+}

@@ -1,0 +1,240 @@
+using System.Windows;
+using System.Windows.Controls;
+using UpperComputer.Communication;
+using System.Threading;
+
+namespace UpperComputer.usercontrol
+{
+    /// <summary>
+    /// ChooseController_adr_expender1.xaml 的交互逻辑
+    /// </summary>
+    public partial class ChooseController_adr_expender1 : UserControl
+    {
+        //声明依赖属性
+        public static readonly DependencyProperty adr_title_Property =
+            DependencyProperty.Register("adr_title", typeof(string),
+                typeof(ChooseController_adr_expender1), new PropertyMetadata(""));
+
+        public static readonly DependencyProperty test_return_Property =
+            DependencyProperty.Register("test_return", typeof(string),
+                typeof(ChooseController_adr_expender1), new PropertyMetadata(""));
+
+        /// <summary>
+        /// Shown as the expander header and also parsed by address_num as the controller address.
+        /// </summary>
+        public string adr_title//声明依赖属性的封装属性
+        {
+            get { return (string)this.GetValue(adr_title_Property); }
+            set { this.SetValue(adr_title_Property, value); }
+        }
+
+        public string test_return
+        {
+            get { return (string)this.GetValue(test_return_Property); }
+            set { this.SetValue(test_return_Property, value); }
+        }
+            
+        public ChooseController_adr_expender1()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Only "地址：N" with the full-width colon and N from 0 to 63 maps to N, e.g. "地址：5" gives 5.
+        /// Anything else, including extra spaces, gives 999, which is then used as the node.
+        /// </summary>
+        private int address_num(string adr)
+        {
+            switch (adr)
+            {
+                case "地址：0":
+                    return 0;
+                case "地址：1":
+                    return 1;
+                case "地址：2":
+                    return 2;
+                case "地址：3":
+                    return 3;
+                case "地址：4":
+                    return 4;
+                case "地址：5":
+                    return 5;
+                case "地址：6":
+                    return 6;
+                case "地址：7":
+                    return 7;
+                case "地址：8":
+                    return 8;
+                case "地址：9":
+                    return 9;
+                case "地址：10":
+                    return 10;
+                case "地址：11":
+                    return 11;
+                case "地址：12":
+                    return 12;
+                case "地址：13":
+                    return 13;
+                case "地址：14":
+                    return 14;
+                case "地址：15":
+                    return 15;
+                case "地址：16":
+                    return 16;
+                case "地址：17":
+                    return 17;
+                case "地址：18":
+                    return 18;
+                case "地址：19":
+                    return 19;
+                case "地址：20":
+                    return 20;
+                case "地址：21":
+                    return 21;
+                case "地址：22":
+                    return 22;
+                case "地址：23":
+                    return 23;
+                case "地址：24":
+                    return 24;
+                case "地址：25":
+                    return 25;
+                case "地址：26":
+                    return 26;
+                case "地址：27":
+                    return 27;
+                case "地址：28":
+                    return 28;
+                case "地址：29":
+                    return 29;
+                case "地址：30":
+                    return 30;
+                case "地址：31":
+                    return 31;
+                case "地址：32":
+                    return 32;
+                case "地址：33":
+                    return 33;
+                case "地址：34":
+                    return 34;
+                case "地址：35":
+                    return 35;
+                case "地址：36":
+                    return 36;
+                case "地址：37":
+                    return 37;
+                case "地址：38":
+                    return 38;
+                case "地址：39":
+                    return 39;
+                case "地址：40":
+                    return 40;
+                case "地址：41":
+                    return 41;
+                case "地址：42":
+                    return 42;
+                case "地址：43":
+                    return 43;
+                case "地址：44":
+                    return 44;
+                case "地址：45":
+                    return 45;
+                case "地址：46":
+                    return 46;
+                case "地址：47":
+                    return 47;
+                case "地址：48":
+                    return 48;
+                case "地址：49":
+                    return 49;
+                case "地址：50":
+                    return 50;
+                case "地址：51":
+                    return 51;
+                case "地址：52":
+                    return 52;
+                case "地址：53":
+                    return 53;
+                case "地址：54":
+                    return 54;
+                case "地址：55":
+                    return 55;
+                case "地址：56":
+                    return 56;
+                case "地址：57":
+                    return 57;
+                case "地址：58":
+                    return 58;
+                case "地址：59":
+                    return 59;
+                case "地址：60":
+                    return 60;
+                case "地址：61":
+                    return 61;
+                case "地址：62":
+                    return 62;
+                case "地址：63":
+                    return 63;
+                default:
+                    return 999;
+            }
+        }
+
+        /// <summary>
+        /// This control has a single channel. IsChecked is bool?, and only true checks cha_1, so
+        /// both false and null clear it.
+        /// </summary>
+        private void _Checkbox_All()
+        {
+            if (Checkbox_All.IsChecked == true)
+            {
+                cha_1.IsChecked = true;
+            }
+            else
+            {
+                cha_1.IsChecked = false;
+            }
+        }
+        /// <summary>
+        /// Clears Modbus.test_buff, calls WriteCmdOnce for register addr on controller node, waits
+        /// 200 ms, and reports whether test_buff was filled in the meantime. Clearing first keeps a
+        /// reply from an earlier request from counting.
+        /// </summary>
+        private bool test_comm(int addr, int node)
+        {
+            Modbus.test_buff = null;
+            Modbus.WriteCmdOnce(node, addr, 1, 03);
+            // Blocks the calling thread. From the click handler that is the UI thread, which does
+            // not repaint during the wait.
+            Thread.Sleep(200);
+            if (Modbus.test_buff != null)
+                return true;
+            else
+                return false;
+        }
+
+        private void adr_test_btn_Click(object sender, RoutedEventArgs e)
+        {
+            // Probes only register 4097, so a click takes about 200 ms whatever the result.
+            int addr = address_num(adr_title);
+            string str = " ";
+            if (test_comm(4097, addr))
+            {
+                str = "通讯成功";
+                adr_test_return.Text = str;
+            }
+            else
+            {
+                str = "通讯失败";
+                adr_test_return.Text = str;
+            }
+        }
+
+        /// <summary>
+        /// Click is raised after the box has toggled, so _Checkbox_All reads the new state.
+        /// </summary>
+        private void Checkbox_All_Click(object sender, RoutedEventArgs e)
+        {
+            _Checkbox_All();
+        }
+    }
+}
