@@ -8,7 +8,6 @@ using UpperComputer.Data;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using UpperComputer.Models;
 
 
 namespace UpperComputer.Communication

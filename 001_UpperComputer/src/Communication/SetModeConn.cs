@@ -2,9 +2,6 @@ using System;
 using System.Threading;
 using System.Windows;
 using System.IO.Ports;
-using UpperComputer.DAL;
-using UpperComputer.Models;
-using UpperComputer.ViewModels;
 namespace UpperComputer.Communication
 {
     /// <summary>

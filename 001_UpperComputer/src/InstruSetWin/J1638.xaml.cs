@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using UpperComputer.Data;
 using UpperComputer.Communication;
-using UpperComputer.AlgorithmWin;
 
 namespace UpperComputer.InstruSetWin
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using UpperComputer.UCControl;
-using UpperComputer.Client;
 using UpperComputer.Communication;
 using GalaSoft.MvvmLight.Command;
 using UpperComputer.Data;

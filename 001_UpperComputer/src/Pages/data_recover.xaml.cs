@@ -1,4 +1,3 @@
-using LedDigital;
 
 using System;
 

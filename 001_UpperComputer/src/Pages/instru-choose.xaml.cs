@@ -1,5 +1,4 @@
 using System.Windows;
-using UpperComputer.Define;
 
 namespace UpperComputer.Pages
 {

@@ -1,23 +1,14 @@
-using LedCSharp;
 using System.Windows;
 using System.Windows.Controls;
-using LedDigital;
 using OxyPlot.Series;
 using OxyPlot;
 using Microsoft.Win32;
 using System.Runtime.CompilerServices;
-using UpperComputer.Common;
 using UpperComputer.Data;
-using UpperComputer.Model;
-using UpperComputer.ViewModels;
 using UpperComputer.Properties;
 using System.Data.Odbc;
 using System.Windows.Threading;
 
-using ADOX;
-using JRO;
-using UpperComputer.Windows;
-using UpperComputer.Services;
 
 namespace UpperComputer.Pages
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using UpperComputer.Sqlite;
 using UpperComputer.Data;
 
 namespace UpperComputer.Pages

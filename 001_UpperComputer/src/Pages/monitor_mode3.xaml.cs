@@ -1,4 +1,3 @@
-using LedNumber.LedDigital;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,8 +7,6 @@ using System.ComponentModel;
 using UpperComputer.Data;
 using UpperComputer.ViewModel;
 using UpperComputer.Communication;
-using UpperComputer.Check;
-using UpperComputer.Json;
 using System.Collections.ObjectModel;
 
 

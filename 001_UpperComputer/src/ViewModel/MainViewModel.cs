@@ -20,7 +20,6 @@ using System.Data.OleDb;
 
 using System.Threading;
 
-using UpperComputer.Model;
 
 namespace UpperComputer.ViewModel
 {   

@@ -5,7 +5,6 @@ using System.Windows.Media;
 using System.Windows.Media.Effects;
 using UpperComputer.InstruSetWin;
 using UpperComputer.Communication;
-using UpperComputer.SQL;
 
 namespace UpperComputer.usercontrol
 {

@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using UpperComputer.InstruSetWin;
 using UpperComputer.Communication;
-using UpperComputer.SQL;
 
 namespace UpperComputer.usercontrol
 {

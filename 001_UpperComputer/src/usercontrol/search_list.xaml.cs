@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Command;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using LedDigital;
 
 namespace UpperComputer.usercontrol
 {
