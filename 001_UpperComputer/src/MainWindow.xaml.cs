@@ -439,6 +439,7 @@ namespace UpperComputer
             if (Record_bool == false)
             {
                 Record_bool = true;
+                AccessDB.record_mode = "记录中";
                 recordThread.Start();
                 record_mode.Content = "记录中";
                 btn_record_launch_text.Text = "停止记录";

@@ -9,8 +9,8 @@ namespace UpperComputer.Data
     class AccessDB
     {
         /// <summary>
-        /// This is separate from AccessDBUtil.record_mode; in this class only MonitorDataAdd's
-        /// catch sets it.
+        /// Shown by the main window while recording: MonitorDataAdd sets "记录错误" when an insert
+        /// fails, and the main window sets "记录中" at each start and "停止" at each stop.
         /// </summary>
         public static  string record_mode = "记录中";//用于指示当前是记录中还是记录错误
         /// <summary>
@@ -37,10 +37,10 @@ namespace UpperComputer.Data
                 parameters[3].Value = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 parameters[4] = new OleDbParameter("@Type", OleDbType.WChar);
                 parameters[4].Value = type;
-                // AccessDBUtil.ExecuteNonQuery catches its own failures and returns false. A
-                // failed insert therefore never reaches the catch below and leaves this class's
-                // record_mode unchanged.
-                return AccessDBUtil.ExecuteNonQuery(sql, parameters);
+                // AccessDBUtil.ExecuteNonQuery catches its own failures and returns false.
+                if (AccessDBUtil.ExecuteNonQuery(sql, parameters)) return true;
+                record_mode = "记录错误";
+                return false;
             }
             catch (Exception)
             {
