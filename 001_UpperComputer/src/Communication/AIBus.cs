@@ -49,7 +49,7 @@ namespace UpperComputer.Communication
         /// address, sent low byte first. Parameter 3 at address 1 gives 851, sent as bytes 0x53
         /// 0x03.
         /// </summary>
-        private byte[] GetSendParity(byte iPatamNo, byte iDevAdd)
+        private static byte[] GetSendParity(byte iPatamNo, byte iDevAdd)
         {
             int iParity = iPatamNo * 256 + 82 + iDevAdd;
             byte[] parity = new byte[2];
@@ -62,7 +62,7 @@ namespace UpperComputer.Communication
         /// Write checksum: the same sum with write command 0x43 (67) in place of 0x52, plus the
         /// value.
         /// </summary>
-        private byte[] GetReceiveParity(byte iParamNo, int iValue, byte iDevAdd)
+        private static byte[] GetReceiveParity(byte iParamNo, int iValue, byte iDevAdd)
         {
             int iParity = iParamNo * 256 + 67 + iValue + iDevAdd;
             byte[] parity = new byte[2];
@@ -76,10 +76,12 @@ namespace UpperComputer.Communication
             return false;
         }
         
-        public byte[] ReadParam(byte iParamNo, byte iDevAdd)
+        /// <summary>
+        /// Frame layout: 0x80 + address twice, command, parameter number, two value bytes low
+        /// first (zero for a read), two checksum bytes.
+        /// </summary>
+        public static byte[] ReadFrame(byte iParamNo, byte iDevAdd)
         {
-            // Frame layout: 0x80 + address twice, command, parameter number, two value bytes low
-            // first (zero for a read), two checksum bytes.
             ByteArray iSendBuffer = new ByteArray();
             iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
             iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
@@ -87,9 +89,28 @@ namespace UpperComputer.Communication
             iSendBuffer.Add(iParamNo);
             iSendBuffer.Add(new byte[2] { 0x00, 0x00 });
             iSendBuffer.Add(GetSendParity(iParamNo, iDevAdd));
+            return iSendBuffer.array;
+        }
 
+        public static byte[] WriteFrame(byte iParamNo, int iValue, byte iDevAdd)
+        {
+            // A negative value is sent as its 16-bit two's complement.
+            iValue &= 0xFFFF;
+            ByteArray iSendBuffer = new ByteArray();
+            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
+            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
+            iSendBuffer.Add(((byte)(0x43)));
+            iSendBuffer.Add(iParamNo);
+            iSendBuffer.Add((byte)(iValue % 256));
+            iSendBuffer.Add((byte)(iValue / 256));
+            iSendBuffer.Add(GetReceiveParity(iParamNo, iValue, iDevAdd));
+            return iSendBuffer.array;
+        }
+
+        public byte[] ReadParam(byte iParamNo, byte iDevAdd)
+        {
             byte[] response = null;
-            if (SendAndReceive(iSendBuffer.array, ref response))
+            if (SendAndReceive(ReadFrame(iParamNo, iDevAdd), ref response))
             {
                 return response;
             }
@@ -101,17 +122,8 @@ namespace UpperComputer.Communication
 
         public byte[] SendParam(byte iParamNo, int iValue, byte iDevAdd)
         {
-            ByteArray iSendBuffer = new ByteArray();
-            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
-            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
-            iSendBuffer.Add(((byte)(0x43)));
-            iSendBuffer.Add(iParamNo);
-            iSendBuffer.Add((byte)(iValue % 256));
-            iSendBuffer.Add((byte)(iValue / 256));
-            iSendBuffer.Add(GetReceiveParity(iParamNo, iValue, iDevAdd));
-
             byte[] response = null;
-            if (SendAndReceive(iSendBuffer.array, ref response))
+            if (SendAndReceive(WriteFrame(iParamNo, iValue, iDevAdd), ref response))
             {
                 return response;
             }

@@ -434,6 +434,126 @@ namespace UpperComputer.Communication
                     case 0x17:
                         modbus_address23.MBDataReceive(buffer, buffer_len);
                         break;
+                    case 0x18:
+                        modbus_address24.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x19:
+                        modbus_address25.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x1A:
+                        modbus_address26.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x1B:
+                        modbus_address27.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x1C:
+                        modbus_address28.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x1D:
+                        modbus_address29.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x1E:
+                        modbus_address30.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x1F:
+                        modbus_address31.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x20:
+                        modbus_address32.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x21:
+                        modbus_address33.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x22:
+                        modbus_address34.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x23:
+                        modbus_address35.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x24:
+                        modbus_address36.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x25:
+                        modbus_address37.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x26:
+                        modbus_address38.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x27:
+                        modbus_address39.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x28:
+                        modbus_address40.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x29:
+                        modbus_address41.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x2A:
+                        modbus_address42.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x2B:
+                        modbus_address43.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x2C:
+                        modbus_address44.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x2D:
+                        modbus_address45.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x2E:
+                        modbus_address46.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x2F:
+                        modbus_address47.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x30:
+                        modbus_address48.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x31:
+                        modbus_address49.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x32:
+                        modbus_address50.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x33:
+                        modbus_address51.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x34:
+                        modbus_address52.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x35:
+                        modbus_address53.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x36:
+                        modbus_address54.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x37:
+                        modbus_address55.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x38:
+                        modbus_address56.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x39:
+                        modbus_address57.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x3A:
+                        modbus_address58.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x3B:
+                        modbus_address59.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x3C:
+                        modbus_address60.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x3D:
+                        modbus_address61.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x3E:
+                        modbus_address62.MBDataReceive(buffer, buffer_len);
+                        break;
+                    case 0x3F:
+                        modbus_address63.MBDataReceive(buffer, buffer_len);
+                        break;
                 }
             }
             catch (System.Exception)
@@ -460,6 +580,60 @@ namespace UpperComputer.Communication
                 if (save_received_info_to_adr(modbus_address7, buffer, buffer_len)) { return; }
                 if (save_received_info_to_adr(modbus_address8, buffer, buffer_len)) { return; }
                 if (save_received_info_to_adr(modbus_address9, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address10, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address11, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address12, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address13, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address14, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address15, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address16, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address17, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address18, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address19, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address20, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address21, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address22, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address23, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address24, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address25, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address26, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address27, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address28, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address29, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address30, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address31, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address32, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address33, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address34, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address35, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address36, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address37, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address38, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address39, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address40, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address41, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address42, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address43, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address44, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address45, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address46, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address47, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address48, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address49, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address50, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address51, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address52, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address53, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address54, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address55, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address56, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address57, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address58, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address59, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address60, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address61, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address62, buffer, buffer_len)) { return; }
+                if (save_received_info_to_adr(modbus_address63, buffer, buffer_len)) { return; }
             }
             catch (System.Exception)
             {
@@ -707,7 +881,7 @@ namespace UpperComputer.Communication
                     isError = SendCmd(address_ischeck[27], modbus_address27, 28);if (isError) { round = 0; return; }
                     isError = SendCmd(address_ischeck[28], modbus_address28, 29);if (isError) { round = 0; return; }
                     isError = SendCmd(address_ischeck[29], modbus_address29, 30);if (isError) { round = 0; return; }
-                    isError = SendCmd(address_ischeck[30], modbus_address20, 31);if (isError) { round = 0; return; }
+                    isError = SendCmd(address_ischeck[30], modbus_address30, 31);if (isError) { round = 0; return; }
                     isError = SendCmd(address_ischeck[31], modbus_address31, 32);if (isError) { round = 0; return; }
                     isError = SendCmd(address_ischeck[32], modbus_address32, 33);if (isError) { round = 0; return; }
                     isError = SendCmd(address_ischeck[33], modbus_address33, 34);if (isError) { round = 0; return; }
@@ -773,6 +947,46 @@ namespace UpperComputer.Communication
                     if (address_ischeck[21]) { modbus_address21.MBRefresh(0x00, 22); }
                     if (address_ischeck[22]) { modbus_address22.MBRefresh(0x00, 23); }
                     if (address_ischeck[23]) { modbus_address23.MBRefresh(0x00, 24); }
+                    if (address_ischeck[24]) { modbus_address24.MBRefresh(0x00, 25); }
+                    if (address_ischeck[25]) { modbus_address25.MBRefresh(0x00, 26); }
+                    if (address_ischeck[26]) { modbus_address26.MBRefresh(0x00, 27); }
+                    if (address_ischeck[27]) { modbus_address27.MBRefresh(0x00, 28); }
+                    if (address_ischeck[28]) { modbus_address28.MBRefresh(0x00, 29); }
+                    if (address_ischeck[29]) { modbus_address29.MBRefresh(0x00, 30); }
+                    if (address_ischeck[30]) { modbus_address30.MBRefresh(0x00, 31); }
+                    if (address_ischeck[31]) { modbus_address31.MBRefresh(0x00, 32); }
+                    if (address_ischeck[32]) { modbus_address32.MBRefresh(0x00, 33); }
+                    if (address_ischeck[33]) { modbus_address33.MBRefresh(0x00, 34); }
+                    if (address_ischeck[34]) { modbus_address34.MBRefresh(0x00, 35); }
+                    if (address_ischeck[35]) { modbus_address35.MBRefresh(0x00, 36); }
+                    if (address_ischeck[36]) { modbus_address36.MBRefresh(0x00, 37); }
+                    if (address_ischeck[37]) { modbus_address37.MBRefresh(0x00, 38); }
+                    if (address_ischeck[38]) { modbus_address38.MBRefresh(0x00, 39); }
+                    if (address_ischeck[39]) { modbus_address39.MBRefresh(0x00, 40); }
+                    if (address_ischeck[40]) { modbus_address40.MBRefresh(0x00, 41); }
+                    if (address_ischeck[41]) { modbus_address41.MBRefresh(0x00, 42); }
+                    if (address_ischeck[42]) { modbus_address42.MBRefresh(0x00, 43); }
+                    if (address_ischeck[43]) { modbus_address43.MBRefresh(0x00, 44); }
+                    if (address_ischeck[44]) { modbus_address44.MBRefresh(0x00, 45); }
+                    if (address_ischeck[45]) { modbus_address45.MBRefresh(0x00, 46); }
+                    if (address_ischeck[46]) { modbus_address46.MBRefresh(0x00, 47); }
+                    if (address_ischeck[47]) { modbus_address47.MBRefresh(0x00, 48); }
+                    if (address_ischeck[48]) { modbus_address48.MBRefresh(0x00, 49); }
+                    if (address_ischeck[49]) { modbus_address49.MBRefresh(0x00, 50); }
+                    if (address_ischeck[50]) { modbus_address50.MBRefresh(0x00, 51); }
+                    if (address_ischeck[51]) { modbus_address51.MBRefresh(0x00, 52); }
+                    if (address_ischeck[52]) { modbus_address52.MBRefresh(0x00, 53); }
+                    if (address_ischeck[53]) { modbus_address53.MBRefresh(0x00, 54); }
+                    if (address_ischeck[54]) { modbus_address54.MBRefresh(0x00, 55); }
+                    if (address_ischeck[55]) { modbus_address55.MBRefresh(0x00, 56); }
+                    if (address_ischeck[56]) { modbus_address56.MBRefresh(0x00, 57); }
+                    if (address_ischeck[57]) { modbus_address57.MBRefresh(0x00, 58); }
+                    if (address_ischeck[58]) { modbus_address58.MBRefresh(0x00, 59); }
+                    if (address_ischeck[59]) { modbus_address59.MBRefresh(0x00, 60); }
+                    if (address_ischeck[60]) { modbus_address60.MBRefresh(0x00, 61); }
+                    if (address_ischeck[61]) { modbus_address61.MBRefresh(0x00, 62); }
+                    if (address_ischeck[62]) { modbus_address62.MBRefresh(0x00, 63); }
+                    if (address_ischeck[63]) { modbus_address63.MBRefresh(0x00, 64); }
                     // Counts refresh ticks. Two of them must complete before ordered polling
                     // begins.
                     round++;
@@ -828,7 +1042,7 @@ namespace UpperComputer.Communication
                     isError = SendCmdAIBUS(address_ischeck[27], modbus_address27, 28); if (isError) { round = 0; return; }
                     isError = SendCmdAIBUS(address_ischeck[28], modbus_address28, 29); if (isError) { round = 0; return; }
                     isError = SendCmdAIBUS(address_ischeck[29], modbus_address29, 30); if (isError) { round = 0; return; }
-                    isError = SendCmdAIBUS(address_ischeck[30], modbus_address20, 31); if (isError) { round = 0; return; }
+                    isError = SendCmdAIBUS(address_ischeck[30], modbus_address30, 31); if (isError) { round = 0; return; }
                     isError = SendCmdAIBUS(address_ischeck[31], modbus_address31, 32); if (isError) { round = 0; return; }
                     isError = SendCmdAIBUS(address_ischeck[32], modbus_address32, 33); if (isError) { round = 0; return; }
                     isError = SendCmdAIBUS(address_ischeck[33], modbus_address33, 34); if (isError) { round = 0; return; }
@@ -892,6 +1106,46 @@ namespace UpperComputer.Communication
                     if (address_ischeck[21]) { modbus_address21.MBRefresh_AIBUS(0x00, 22); }
                     if (address_ischeck[22]) { modbus_address22.MBRefresh_AIBUS(0x00, 23); }
                     if (address_ischeck[23]) { modbus_address23.MBRefresh_AIBUS(0x00, 24); }
+                    if (address_ischeck[24]) { modbus_address24.MBRefresh_AIBUS(0x00, 25); }
+                    if (address_ischeck[25]) { modbus_address25.MBRefresh_AIBUS(0x00, 26); }
+                    if (address_ischeck[26]) { modbus_address26.MBRefresh_AIBUS(0x00, 27); }
+                    if (address_ischeck[27]) { modbus_address27.MBRefresh_AIBUS(0x00, 28); }
+                    if (address_ischeck[28]) { modbus_address28.MBRefresh_AIBUS(0x00, 29); }
+                    if (address_ischeck[29]) { modbus_address29.MBRefresh_AIBUS(0x00, 30); }
+                    if (address_ischeck[30]) { modbus_address30.MBRefresh_AIBUS(0x00, 31); }
+                    if (address_ischeck[31]) { modbus_address31.MBRefresh_AIBUS(0x00, 32); }
+                    if (address_ischeck[32]) { modbus_address32.MBRefresh_AIBUS(0x00, 33); }
+                    if (address_ischeck[33]) { modbus_address33.MBRefresh_AIBUS(0x00, 34); }
+                    if (address_ischeck[34]) { modbus_address34.MBRefresh_AIBUS(0x00, 35); }
+                    if (address_ischeck[35]) { modbus_address35.MBRefresh_AIBUS(0x00, 36); }
+                    if (address_ischeck[36]) { modbus_address36.MBRefresh_AIBUS(0x00, 37); }
+                    if (address_ischeck[37]) { modbus_address37.MBRefresh_AIBUS(0x00, 38); }
+                    if (address_ischeck[38]) { modbus_address38.MBRefresh_AIBUS(0x00, 39); }
+                    if (address_ischeck[39]) { modbus_address39.MBRefresh_AIBUS(0x00, 40); }
+                    if (address_ischeck[40]) { modbus_address40.MBRefresh_AIBUS(0x00, 41); }
+                    if (address_ischeck[41]) { modbus_address41.MBRefresh_AIBUS(0x00, 42); }
+                    if (address_ischeck[42]) { modbus_address42.MBRefresh_AIBUS(0x00, 43); }
+                    if (address_ischeck[43]) { modbus_address43.MBRefresh_AIBUS(0x00, 44); }
+                    if (address_ischeck[44]) { modbus_address44.MBRefresh_AIBUS(0x00, 45); }
+                    if (address_ischeck[45]) { modbus_address45.MBRefresh_AIBUS(0x00, 46); }
+                    if (address_ischeck[46]) { modbus_address46.MBRefresh_AIBUS(0x00, 47); }
+                    if (address_ischeck[47]) { modbus_address47.MBRefresh_AIBUS(0x00, 48); }
+                    if (address_ischeck[48]) { modbus_address48.MBRefresh_AIBUS(0x00, 49); }
+                    if (address_ischeck[49]) { modbus_address49.MBRefresh_AIBUS(0x00, 50); }
+                    if (address_ischeck[50]) { modbus_address50.MBRefresh_AIBUS(0x00, 51); }
+                    if (address_ischeck[51]) { modbus_address51.MBRefresh_AIBUS(0x00, 52); }
+                    if (address_ischeck[52]) { modbus_address52.MBRefresh_AIBUS(0x00, 53); }
+                    if (address_ischeck[53]) { modbus_address53.MBRefresh_AIBUS(0x00, 54); }
+                    if (address_ischeck[54]) { modbus_address54.MBRefresh_AIBUS(0x00, 55); }
+                    if (address_ischeck[55]) { modbus_address55.MBRefresh_AIBUS(0x00, 56); }
+                    if (address_ischeck[56]) { modbus_address56.MBRefresh_AIBUS(0x00, 57); }
+                    if (address_ischeck[57]) { modbus_address57.MBRefresh_AIBUS(0x00, 58); }
+                    if (address_ischeck[58]) { modbus_address58.MBRefresh_AIBUS(0x00, 59); }
+                    if (address_ischeck[59]) { modbus_address59.MBRefresh_AIBUS(0x00, 60); }
+                    if (address_ischeck[60]) { modbus_address60.MBRefresh_AIBUS(0x00, 61); }
+                    if (address_ischeck[61]) { modbus_address61.MBRefresh_AIBUS(0x00, 62); }
+                    if (address_ischeck[62]) { modbus_address62.MBRefresh_AIBUS(0x00, 63); }
+                    if (address_ischeck[63]) { modbus_address63.MBRefresh_AIBUS(0x00, 64); }
                     round++;
                 }
             }
@@ -978,13 +1232,52 @@ namespace UpperComputer.Communication
             modbus_address21.ClearMBDataTable();
             modbus_address22.ClearMBDataTable();
             modbus_address23.ClearMBDataTable();
+            modbus_address24.ClearMBDataTable();
+            modbus_address25.ClearMBDataTable();
+            modbus_address26.ClearMBDataTable();
+            modbus_address27.ClearMBDataTable();
+            modbus_address28.ClearMBDataTable();
+            modbus_address29.ClearMBDataTable();
+            modbus_address30.ClearMBDataTable();
+            modbus_address31.ClearMBDataTable();
+            modbus_address32.ClearMBDataTable();
+            modbus_address33.ClearMBDataTable();
+            modbus_address34.ClearMBDataTable();
+            modbus_address35.ClearMBDataTable();
+            modbus_address36.ClearMBDataTable();
+            modbus_address37.ClearMBDataTable();
+            modbus_address38.ClearMBDataTable();
+            modbus_address39.ClearMBDataTable();
+            modbus_address40.ClearMBDataTable();
+            modbus_address41.ClearMBDataTable();
+            modbus_address42.ClearMBDataTable();
+            modbus_address43.ClearMBDataTable();
+            modbus_address44.ClearMBDataTable();
+            modbus_address45.ClearMBDataTable();
+            modbus_address46.ClearMBDataTable();
+            modbus_address47.ClearMBDataTable();
+            modbus_address48.ClearMBDataTable();
+            modbus_address49.ClearMBDataTable();
+            modbus_address50.ClearMBDataTable();
+            modbus_address51.ClearMBDataTable();
+            modbus_address52.ClearMBDataTable();
+            modbus_address53.ClearMBDataTable();
+            modbus_address54.ClearMBDataTable();
+            modbus_address55.ClearMBDataTable();
+            modbus_address56.ClearMBDataTable();
+            modbus_address57.ClearMBDataTable();
+            modbus_address58.ClearMBDataTable();
+            modbus_address59.ClearMBDataTable();
+            modbus_address60.ClearMBDataTable();
+            modbus_address61.ClearMBDataTable();
+            modbus_address62.ClearMBDataTable();
+            modbus_address63.ClearMBDataTable();
         }
         public void set_address_ischeck(bool[] _address_ischeck)
         {
-            // Copies the first 24 entries only. The argument must hold at least 24 elements, or
-            // IndexOutOfRangeException is thrown. Entries from 24 upward keep their current
-            // values.
-            for(int i = 0; i < 24; i++)
+            // Copies all 64 entries, so the argument must hold at least 64 elements, or
+            // IndexOutOfRangeException is thrown.
+            for(int i = 0; i < 64; i++)
             {
                 address_ischeck[i] = _address_ischeck[i];
             }

@@ -187,8 +187,7 @@ namespace UpperComputer.Communication
 
         public string StartReadAIBUS(int parameter_num, int address)
         {
-            Buffer = null;//data初始化
-            WBuffer = null;
+            AIBuffer = null;//data初始化
             bool read_success = false;
             int readtime = 0;
             while ((!read_success) && (readtime < MAX_READTIME))
@@ -213,15 +212,16 @@ namespace UpperComputer.Communication
 
         public bool StartWriteAIBUS(int parameter_num, int para_value, int address)
         {
+            AIBuffer = null;
             Modbus.WriteCmdOnce_AIBUS((byte)parameter_num, para_value, (byte)address);
             Thread.Sleep(500);
-            if (WriteBuffAIBUS(WBuffer, parameter_num, para_value))
+            if (WriteBuffAIBUS(AIBuffer, parameter_num, para_value))
             {
                 return true;
             }
             else
             {
-                return true;
+                return false;
             }
         }
     }
