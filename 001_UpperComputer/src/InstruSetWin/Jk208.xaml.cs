@@ -64,7 +64,10 @@ namespace UpperComputer.InstruSetWin
         //参数读取
         private void list_read_all_Click(object sender, RoutedEventArgs e)
         {
-
+            for (int i = 0; i < 28; i++)
+            {
+                read_row(i);
+            }
         }
 
         private void set_read_Click(object sender, RoutedEventArgs e)
@@ -72,7 +75,11 @@ namespace UpperComputer.InstruSetWin
             Button b = sender as Button;
             // Tag must hold a decimal number, or Convert.ToInt16 throws. Only 0–27 reach a display
             // row; other values fall to the default case and the result is dropped.
-            int num = Convert.ToInt16(b.Tag.ToString());
+            read_row(Convert.ToInt16(b.Tag.ToString()));
+        }
+
+        private void read_row(int num)
+        {
             string receive_0;
             // The read is addressed by parameter index and device address. The text it returns is
             // converted before display.
@@ -288,47 +295,53 @@ namespace UpperComputer.InstruSetWin
                 case 11:
                     receive_temp = this.list_num_12.Text.Trim();
                     break;
-                case 13:
+                case 12:
                     receive_temp = this.list_num_13.Text.Trim();
                     break;
-                case 14:
+                case 13:
                     receive_temp = this.list_num_14.Text.Trim();
                     break;
-                case 15:
+                case 14:
                     receive_temp = this.list_num_15.Text.Trim();
                     break;
-                case 16:
+                case 15:
                     receive_temp = this.list_num_16.Text.Trim();
                     break;
-                case 17:
+                case 16:
                     receive_temp = this.list_num_17.Text.Trim();
                     break;
-                case 18:
+                case 17:
                     receive_temp = this.list_num_18.Text.Trim();
                     break;
-                case 19:
+                case 18:
                     receive_temp = this.list_num_19.Text.Trim();
                     break;
-                case 20:
+                case 19:
                     receive_temp = this.list_num_21.Text.Trim();
                     break;
-                case 22:
+                case 20:
                     receive_temp = this.list_num_22.Text.Trim();
                     break;
-                case 23:
+                case 21:
                     receive_temp = this.list_num_23.Text.Trim();
                     break;
-                case 24:
+                case 22:
                     receive_temp = this.list_num_24.Text.Trim();
                     break;
-                case 25:
+                case 23:
                     receive_temp = this.list_num_25.Text.Trim();
                     break;
-                case 26:
+                case 24:
                     receive_temp = this.list_num_26.Text.Trim();
                     break;
-                case 27:
+                case 25:
                     receive_temp = this.list_num_27.Text.Trim();
+                    break;
+                case 26:
+                    receive_temp = this.list_num_28.Text.Trim();
+                    break;
+                case 27:
+                    receive_temp = this.list_num_29.Text.Trim();
                     break;
                 default:
                     break;

@@ -317,9 +317,13 @@ namespace UpperComputer.InstruSetWin {
                 MessageBox.Show("请填写设置数值", "提示");
             } else if (IsRightValue(tag, value)) {
                 int transfer_value = TranferParameter(tag, value);
-                // The write uses the tag itself as the parameter number, and StartWrite returning
-                // false means the link failed.
-                bool connected = connect.StartWrite(tag, transfer_value, address);
+                // Tags above 9 get the same per-channel offset as a read, and StartWrite
+                // returning false means the link failed.
+                int tmp_write_cmd = tag;
+                if (tag > 9) {
+                    tmp_write_cmd = tag + (Channel - 1) * 8;
+                }
+                bool connected = connect.StartWrite(tmp_write_cmd, transfer_value, address);
                 if (connected == false) {
                     MessageBox.Show("设置参数时，连接有误。请检查连接后，重新设置参数。", "提示");
                 }

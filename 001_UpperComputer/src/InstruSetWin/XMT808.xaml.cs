@@ -76,7 +76,10 @@ namespace UpperComputer.InstruSetWin
         /// <param name="e"></param>
         private void list_read_all_Click(object sender, RoutedEventArgs e)
         {
-
+            for (int j = 0; j < 86; j++)
+            {
+                read_row(j);
+            }
         }
         /// <summary>
         /// 读参数
@@ -92,7 +95,11 @@ namespace UpperComputer.InstruSetWin
             Button b = sender as Button;
             // Convert.ToInt16 throws FormatException on a non-numeric Tag and OverflowException
             // outside the short range. A button without a Tag fails earlier, at ToString().
-            int j = Convert.ToInt16(b.Tag.ToString());
+            read_row(Convert.ToInt16(b.Tag.ToString()));
+        }
+
+        private void read_row(int j)
+        {
             // The reply is a string. TranferDisplay passes the text 读取失败 through unchanged, so
             // that marker reaches the label as it is.
             string result = connect.StartReadAIBUS(j, address);
@@ -520,7 +527,7 @@ namespace UpperComputer.InstruSetWin
             int valueInt = 0;
             switch (parameter_adr)
             {
-                // Row 0 is the only row sent through TenTimes_in. Rows 1 to 10 all go through
+                // Row 0 is the only row sent through TenTimes_in. Every other row goes through
                 // General_in.
                 case 0:
                     valueInt = InstrusetItem.TenTimes_in(value);
@@ -540,36 +547,23 @@ namespace UpperComputer.InstruSetWin
                     valueInt = InstrusetItem.General_in(value);
                     break;
                 case 11:
-                    break;
                 case 12:
-                    break;
                 case 13:
-                    break;
                 case 14:
-                    break;
                 case 15:
-                    break;
                 case 16:
-                    break;
                 case 17:
-                    break;
                 case 18:
-                    break;
                 case 19:
-                    break;
                 case 20:
-                    break;
                 case 21:
-                    break;
                 case 22:
-                    break;
                 case 23:
-                    break;
                 case 24:
-                    break;
                 case 25:
-                    break;
                 case 26:
+                default:
+                    valueInt = InstrusetItem.General_in(value);
                     break;
             }
             return valueInt;

@@ -142,6 +142,9 @@ namespace UpperComputer.InstruSetWin
                 case 28:
                     v_value = InstrusetItem.TenTimes_in(value);
                     break;
+                default:
+                    v_value = InstrusetItem.General_in(value);
+                    break;
             }
 
             return v_value;
@@ -365,7 +368,11 @@ namespace UpperComputer.InstruSetWin
             Button btn = sender as Button;
             // The slot comes from the button's Tag, not its name; for example set_read_12 carries
             // Tag 11. Only Tags 0..30 are used, and the segment buttons have their own handlers.
-            int temp = Convert.ToInt16(btn.Tag.ToString());
+            read_row(Convert.ToInt16(btn.Tag.ToString()));
+        }
+
+        private void read_row(int temp)
+        {
             int ccc=temp;
             
 
@@ -488,6 +495,10 @@ namespace UpperComputer.InstruSetWin
 
         private void list_read_all_Click(object sender, RoutedEventArgs e)
         {
+            for (int i = 0; i < 31; i++)
+            {
+                read_row(i);
+            }
         }
 
         private void write_btn_Click(object sender, RoutedEventArgs e)
@@ -543,7 +554,7 @@ namespace UpperComputer.InstruSetWin
 
         private void partnum_write_Click(object sender, RoutedEventArgs e)
         {
-            program_num = Convert.ToInt16(part_choose.Tag);
+            program_num = part_choose.SelectedIndex + 1;
 
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Ports;
 using System.Threading;
 using UpperComputer.Communication;
 using XmtStandIn;
@@ -11,7 +10,8 @@ namespace UpperComputer.Tests.Communication
     /// <summary>
     /// Two pseudo-terminals linked by socat: the program's port is opened by Modbus.MBConfig, the
     /// other end is served by the instrument stand-in. Replies are routed as
-    /// Connect.DataReceivedHandler and InfoProcess route them.
+    /// Connect.DataReceivedHandler and InfoProcess route them; on Linux the port's DataReceived
+    /// event comes late or not at all, so a thread here starts the handler when bytes arrive.
     /// </summary>
     public abstract class SerialLine : IDisposable
     {
@@ -21,6 +21,8 @@ namespace UpperComputer.Tests.Communication
         protected readonly Modbus[] modbus_adr = new Modbus[64];
         protected bool seton_instru;
         protected string connect_type = "MODBUS";
+        private readonly Thread listener;
+        private volatile bool listening = true;
 
         protected SerialLine()
         {
@@ -33,10 +35,18 @@ namespace UpperComputer.Tests.Communication
             for (int i = 0; i < 64; i++)
                 modbus_adr[i] = new Modbus { GNode = (byte)i };
             Modbus.MBConfig(app, 9600, "1");
-            Modbus.comm.DataReceived += DataReceivedHandler;
+            listener = new Thread(() =>
+            {
+                while (listening)
+                {
+                    if (Modbus.comm.BytesToRead > 0) DataReceivedHandler();
+                    else Thread.Sleep(5);
+                }
+            });
+            listener.Start();
         }
 
-        private void DataReceivedHandler(object sender, SerialDataReceivedEventArgs e)
+        private void DataReceivedHandler()
         {
             Modbus.SciSchedulingLock();
             Thread.Sleep(20);
@@ -54,7 +64,8 @@ namespace UpperComputer.Tests.Communication
 
         public void Dispose()
         {
-            Modbus.comm.DataReceived -= DataReceivedHandler;
+            listening = false;
+            listener.Join();
             Modbus.comm.Close();
             instruments.Dispose();
             socat.Kill();
