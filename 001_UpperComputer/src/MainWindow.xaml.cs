@@ -270,12 +270,16 @@ namespace UpperComputer
 
         private void menu_help_Click(object sender, RoutedEventArgs e)
         {
-
+            MessageBox.Show("监控：以仪表、列表或曲线方式显示所选仪表的实时数据。\n" +
+                "数据查询：按仪表型号、通道和时间查询历史数据表格和曲线，并可导出报表。\n" +
+                "设置：仪表选择（型号、地址和通道）、通讯设置（串口和超时）、软件设置（小数点、上下限和表格列数）。\n" +
+                "数据管理：数据备份、数据维护和数据恢复。\n" +
+                "工具栏：启动或暂停监控，按所选间隔记录数据。", "帮助");
         }
 
         private void menu_about_Click(object sender, RoutedEventArgs e)
         {
-
+            MessageBox.Show(this.Title + "\n版本：V1.0", "关于");
         }
 
         /// <summary>

@@ -33,6 +33,22 @@ namespace UpperComputer
             controller_timeout = Convert.ToInt32(Setting.GetSettingString("Controller_timeout"));
             controller_breath = Convert.ToInt32(Setting.GetSettingString("Controller_breath"));
             link_timeout = Convert.ToInt32(Setting.GetSettingString("Connect_timeout"));
+            show_instru_setting();
+            foreach (ComboBoxItem item in table_width_combobox.Items)
+            {
+                item.IsSelected = (string)item.Content == Setting.GetSettingString("Table_column_num");
+            }
+        }
+
+        /// <summary>
+        /// 在界面上显示仪表设置的当前值
+        /// </summary>
+        private void show_instru_setting()
+        {
+            decimal_combobox.SelectedIndex = PV_decimal;
+            intru_num.SelectedIndex = controller_total - 1;
+            instru_upper_lim.Text = upper_lim.ToString();
+            instru_lower_lim.Text = lower_lim.ToString();
         }
 
 
@@ -98,7 +114,12 @@ namespace UpperComputer
         #region 默认
         private void set_restore_btn2_Click(object sender, RoutedEventArgs e)
         {
-
+            // App.config 中的默认值，保存后生效
+            PV_decimal = 1;
+            controller_total = 64;
+            upper_lim = 2000;
+            lower_lim = -1300;
+            show_instru_setting();
         }
 
         #endregion

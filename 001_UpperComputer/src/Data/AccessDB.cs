@@ -452,6 +452,25 @@ namespace UpperComputer.Data
         }
 
         /// <summary>
+        /// 删除备份数据库：从备份列表中删除并删除文件，name 为 GetBackupList 给出的完整路径
+        /// </summary>
+        public void DeleteBackup(string name)
+        {
+            int split = name.LastIndexOf('\\');
+            DeleteBackupList(name.Substring(split + 1), name.Substring(0, split));
+            System.IO.File.Delete(name);
+        }
+
+        /// <summary>
+        /// 指定数据库文件（含扩展名）中XMTA表的记录数
+        /// </summary>
+        public int GetRecordCount(string database)
+        {
+            DataSet ds = AccessDBUtil.ExecuteQuery("select count(*) from XMTA", null, database);
+            return Convert.ToInt32(ds.Tables["ds"].Rows[0][0]);
+        }
+
+        /// <summary>
         /// 添加备份数据库列表
         /// </summary>
         /// <param name="filename"></param>

@@ -3,6 +3,11 @@ using System.Windows.Controls;
 
 namespace UpperComputer.Pages
 {
+    /// <summary>
+    /// 仪表选择确认后通知各显示页面
+    /// </summary>
+    public delegate void ChangeInstruChoose();
+
     public partial class instru_choose : BasePage
     {
         public static bool iscon = false;

@@ -195,8 +195,107 @@ namespace UpperComputer.Pages
         }
         #endregion
         #region 处理选中和反选事件
+        /// <summary>
+        /// 页面的全选：对当前显示的面板执行它自己的全选
+        /// </summary>
         private void Check_All_Address_Click(object sender, RoutedEventArgs e)
         {
+            foreach (UserControl panel in new UserControl[] { channel1, channel2, channel4, channel8, channel16 })
+            {
+                if (panel.Visibility == Visibility.Visible)
+                {
+                    CheckBox panel_all = (CheckBox)panel.FindName("Check_All_Address");
+                    panel_all.IsChecked = Check_All_Address.IsChecked;
+                    panel_all.RaiseEvent(new RoutedEventArgs(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, panel_all));
+                }
+            }
+        }
+        /// <summary>
+        /// 16通道面板：与 CheckedItem8 相同，把 64 × 16 个通道的勾选写入 instru_ischeck[地址, 通道]，
+        /// 有勾选的地址置 address_ischeck，有任一勾选时 iscon 为 true。
+        /// </summary>
+        private void CheckedItem()
+        {
+            iscon = false;
+            ChooseController_adr_expender[] address = new ChooseController_adr_expender[]
+            {
+                channel16.address0,
+                channel16.address1,
+                channel16.address2,
+                channel16.address3,
+                channel16.address4,
+                channel16.address5,
+                channel16.address6,
+                channel16.address7,
+                channel16.address8,
+                channel16.address9,
+                channel16.address10,
+                channel16.address11,
+                channel16.address12,
+                channel16.address13,
+                channel16.address14,
+                channel16.address15,
+                channel16.address16,
+                channel16.address17,
+                channel16.address18,
+                channel16.address19,
+                channel16.address20,
+                channel16.address21,
+                channel16.address22,
+                channel16.address23,
+                channel16.address24,
+                channel16.address25,
+                channel16.address26,
+                channel16.address27,
+                channel16.address28,
+                channel16.address29,
+                channel16.address30,
+                channel16.address31,
+                channel16.address32,
+                channel16.address33,
+                channel16.address34,
+                channel16.address35,
+                channel16.address36,
+                channel16.address37,
+                channel16.address38,
+                channel16.address39,
+                channel16.address40,
+                channel16.address41,
+                channel16.address42,
+                channel16.address43,
+                channel16.address44,
+                channel16.address45,
+                channel16.address46,
+                channel16.address47,
+                channel16.address48,
+                channel16.address49,
+                channel16.address50,
+                channel16.address51,
+                channel16.address52,
+                channel16.address53,
+                channel16.address54,
+                channel16.address55,
+                channel16.address56,
+                channel16.address57,
+                channel16.address58,
+                channel16.address59,
+                channel16.address60,
+                channel16.address61,
+                channel16.address62,
+                channel16.address63
+            };
+            for (int i = 0; i < 64; i++)
+            {
+                CheckBox[] cha = new CheckBox[] { address[i].cha_1, address[i].cha_2, address[i].cha_3, address[i].cha_4,
+                    address[i].cha_5, address[i].cha_6, address[i].cha_7, address[i].cha_8, address[i].cha_9, address[i].cha_10,
+                    address[i].cha_11, address[i].cha_12, address[i].cha_13, address[i].cha_14, address[i].cha_15, address[i].cha_16 };
+                for (int j = 0; j < 16; j++)
+                {
+                    if (cha[j].IsChecked == true)
+                    { instru_ischeck[i, j] = true; iscon = true; address_ischeck[i] = true; }
+                    else { instru_ischeck[i, j] = false; }
+                }
+            }
         }
         /// <summary>
         /// Resets every flag to unchecked: 64 addresses, each with 16 channel flags, which is 64 ×

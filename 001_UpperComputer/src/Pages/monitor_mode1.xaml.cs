@@ -131,6 +131,8 @@ namespace UpperComputer.Pages
 
             else if (type == "channel4") { return 4; }
 
+            else if (type == "channel2") { return 2; }
+
             else if (type == "channel1") { return 1; }
             else return 0;
         }

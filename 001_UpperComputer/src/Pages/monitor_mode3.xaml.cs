@@ -173,8 +173,6 @@ namespace UpperComputer.Pages
 
             //实例化树形结构
             treeView.ItemsSource = InitData();
-            // Bindings inside graph resolve against this page.
-            graph.DataContext = this;
         }
         #endregion
 

@@ -151,13 +151,13 @@ namespace UpperComputer.Pages
         private void JK808_Selected(object sender, RoutedEventArgs e)
         {
             search_instru_type = "XMT-JK808";
-            if (search_checked_item != null) search_checked_item.set_type(4);
+            if (search_checked_item != null) search_checked_item.set_type(8);
         }
 
         private void J838_Selected(object sender, RoutedEventArgs e)
         {
             search_instru_type = "XMT-J838";
-            if (search_checked_item != null) search_checked_item.set_type(4);
+            if (search_checked_item != null) search_checked_item.set_type(8);
         }
 
         private void JK408_Selected(object sender, RoutedEventArgs e)

@@ -7,7 +7,7 @@ namespace UpperComputer.usercontrol
     public partial class Search_Choose_list : UserControl
     {
         public static readonly DependencyProperty adr_title_Property =
-                            DependencyProperty.Register("adr_title_s", typeof(string), typeof(ChooseController_adr_expender), new PropertyMetadata(""));
+                            DependencyProperty.Register("adr_title_s", typeof(string), typeof(Search_Choose_list), new PropertyMetadata(""));
         public string adr_title_s
         {
             get { return (string)this.GetValue(adr_title_Property); }
@@ -19,7 +19,7 @@ namespace UpperComputer.usercontrol
         /// channel, and a value above 16 shows all of them.
         /// </summary>
         public static readonly DependencyProperty channel_num_Property =
-                           DependencyProperty.Register("channel_num", typeof(int), typeof(ChooseController_adr_expender), new PropertyMetadata(16));
+                           DependencyProperty.Register("channel_num", typeof(int), typeof(Search_Choose_list), new PropertyMetadata(16));
         public int channel_num
         {
             get { return (int)this.GetValue(channel_num_Property); }

@@ -58,7 +58,7 @@ namespace UpperComputer.usercontrol
         public static readonly DependencyProperty NameFontSizeProperty = DependencyProperty.Register("name_fontsize", typeof(int), typeof(listmonitor), new PropertyMetadata(12));
         public static readonly DependencyProperty AddressFontSizeProperty = DependencyProperty.Register("address_fontsize", typeof(int), typeof(listmonitor), new PropertyMetadata(12));
         public static readonly DependencyProperty TempFontSizeProperty = DependencyProperty.Register("temp_font", typeof(int), typeof(listmonitor), new PropertyMetadata(24));
-        public static readonly DependencyProperty TypeProperty = DependencyProperty.Register("type_name", typeof(string), typeof(listmonitor), new PropertyMetadata(""));
+        public static readonly DependencyProperty TypeProperty = DependencyProperty.Register("list_type", typeof(string), typeof(listmonitor), new PropertyMetadata(""));
         #endregion
         public listmonitor()
         {
@@ -106,7 +106,7 @@ namespace UpperComputer.usercontrol
                         break;
                     case "XMT-JK408":
                     case "XMT-JK808":
-                    case "XMT-JK838":
+                    case "XMT-J838":
                         // Only the JK-series window receives the channel. The others get the
                         // address alone.
                         Jk408 jk408 = new Jk408();
@@ -115,7 +115,7 @@ namespace UpperComputer.usercontrol
                         jk408.Channel = Convert.ToInt16(Cha);
                         jk408.Show();
                         break;
-                    case "JK208":
+                    case "XMT-JK208":
                         Jk208 jk208 = new Jk208();
                         jk208.Address = Convert.ToInt16(Adr);
                         jk208.TypeName = list_type;
@@ -192,6 +192,14 @@ namespace UpperComputer.usercontrol
         }
         private void Set_Name_Click(object sender, RoutedEventArgs e)
         {
+            int adr = Convert.ToInt32(list_address.Substring(0, 2));
+            int cha = Convert.ToInt32(list_address.Substring(3, 2));
+            Setname setname = new Setname(); // 实例化设置名称框
+            setname.setAddress(adr, cha);
+            setname.list_set_name.Text = list_address_name;
+            setname.list_set_name_adr.Text = list_address;
+            setname.Show();
+            setname.UpdateControllerSetting += new Setname.list_set_ChangeSettingHandler(list_set_ChangeSettingHandler);
         }
 
         private void color5_Click(object sender, RoutedEventArgs e)

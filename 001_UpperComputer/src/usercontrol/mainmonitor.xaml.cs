@@ -65,14 +65,14 @@ namespace UpperComputer.usercontrol
                         break;
                     case "XMT-JK408":
                     case "XMT-JK808":
-                    case "XMT-JK838":
+                    case "XMT-J838":
                         Jk408 jk408 = new Jk408();
                         jk408.Address = Convert.ToInt16(Adr.Text);
                         jk408.TypeName = type;
                         jk408.Channel = Convert.ToInt16(Cha.Text);
                         jk408.Show();
                         break;
-                    case "JK208":
+                    case "XMT-JK208":
                         Jk208 jk208 = new Jk208();
                         jk208.Address = Convert.ToInt16(Adr.Text);
                         jk208.TypeName = type;

@@ -45,6 +45,19 @@ namespace UpperComputer.Tests.Data
         }
 
         [Fact]
+        public void The_history_table_is_exported_with_one_column_per_field()
+        {
+            db.MonitorDataAdd(3, 1, "25.3", "XMT-J1638");
+            db.MonitorDataAdd(3, 2, "HH", "XMT-J1638");
+
+            var table = db.GetPVvalueRecord(from, to, Ticked((3, 1), (3, 2)), "").ToDataTable<PV_record>();
+
+            Assert.Equal(new[] { "Record_num", "Instru_adr", "Instru_channel", "Instru_PVvalue", "Record_time", "Type" },
+                table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new object[] { 2, 3, 2, "HH" }, table.Rows[1].ItemArray.Take(4));
+        }
+
+        [Fact]
         public void The_records_of_one_address_make_one_curve_per_ticked_channel()
         {
             db.MonitorDataAdd(2, 1, "25.3", "XMT-JK208");
@@ -90,7 +103,7 @@ namespace UpperComputer.Tests.Data
 
             Assert.Single(AccessDBUtil.ExecuteQuery("select * from XMTA", null, file).Tables["ds"].Rows);
             Assert.Equal(new[] { folder + "\\b1.mdb" }, db.GetBackupList().Select(b => b.Name));
-            db.DeleteBackupList("b1.mdb", folder);
+            db.DeleteBackup(db.GetBackupList()[0].Name);
             Assert.Empty(db.GetBackupList());
         }
 
@@ -102,8 +115,9 @@ namespace UpperComputer.Tests.Data
             db.CompressData(file, folder, "b2.mdb");
             bool[,] ticked = Ticked((4, 2));
 
+            Assert.Equal(1, db.GetRecordCount(file));
             Assert.True(db.EmptyData());
-            Assert.Empty(db.GetPVvalueRecord(from, to, ticked, ""));
+            Assert.Equal(0, db.GetRecordCount("UpperDBManager.mdb"));
             Assert.True(db.Databaseuncompress(file, "UpperDBManagerBackup"));
 
             Assert.Equal(new[] { "4:2=30.5 XMT-JK408" }, Rows(db.GetPVvalueRecord(from, to, ticked, "XMT-JK408", "UpperDBManagerBackup")));
