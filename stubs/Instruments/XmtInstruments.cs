@@ -35,11 +35,13 @@ namespace XmtStandIn
         private void Serve()
         {
             var frame = new List<byte>();
+            var buffer = new byte[64];
             while (running)
             {
+                int count;
                 try
                 {
-                    frame.Add((byte)port.ReadByte());
+                    count = port.Read(buffer, 0, buffer.Length);
                 }
                 catch (TimeoutException)
                 {
@@ -50,11 +52,15 @@ namespace XmtStandIn
                 {
                     return;
                 }
-                if (frame.Count == 8)
+                for (int i = 0; i < count; i++)
                 {
-                    byte[] reply = Answer(frame.ToArray());
-                    if (reply != null) port.Write(reply, 0, reply.Length);
-                    frame.Clear();
+                    frame.Add(buffer[i]);
+                    if (frame.Count == 8)
+                    {
+                        byte[] reply = Answer(frame.ToArray());
+                        if (reply != null) port.Write(reply, 0, reply.Length);
+                        frame.Clear();
+                    }
                 }
             }
         }
