@@ -34,9 +34,10 @@ namespace UpperComputer
             controller_breath = Convert.ToInt32(Setting.GetSettingString("Controller_breath"));
             link_timeout = Convert.ToInt32(Setting.GetSettingString("Connect_timeout"));
             show_instru_setting();
+            string stored_column_num = Setting.GetSettingString("Table_column_num");
             foreach (ComboBoxItem item in table_width_combobox.Items)
             {
-                item.IsSelected = (string)item.Content == Setting.GetSettingString("Table_column_num");
+                item.IsSelected = (string)item.Content == stored_column_num;
             }
         }
 
