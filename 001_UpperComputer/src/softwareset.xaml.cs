@@ -26,6 +26,8 @@ namespace UpperComputer
         public SoftwareSet()
         {
             InitializeComponent();
+            // XAML 列出 1..19，此处补上 20..64，含默认值 64
+            for (int n = 20; n <= 64; n++) intru_num.Items.Add(new ComboBoxItem { Content = n.ToString() });
             controller_total = Convert.ToInt32(Setting.GetSettingString("Max_controller_connect_num"));
             PV_decimal = Convert.ToInt32(Setting.GetSettingString("PV_decimal_point"));
             upper_lim = Convert.ToInt32(Setting.GetSettingString("Max_limited"));

@@ -285,12 +285,13 @@ namespace UpperComputer.Pages
 
                 // Every curve is rendered at 400x200, which fixes the merged image width at 400.
                 OxyPlot.Wpf.PngExporter exporter = new OxyPlot.Wpf.PngExporter { Width = 400, Height = 200 };
-                // Sized by the address count from the last search. i fills it densely in address
-                // order, so slot i is the i-th checked address, not address i.
+                // Sized by the address count from this page's last search, whose curves are the
+                // non-null slots. i fills it densely in address order, so slot i is the i-th
+                // curve, not address i.
                 System.Drawing.Bitmap[] mybitmap = new System.Drawing.Bitmap[checked_adr_num];
                 int i=0;
                 for(int j=0; j < 64; j++){
-                    if (search_adr_ischeck[j])
+                    if (viewModel[j] != null)
                     {
                         mybitmap[i]=ToBitmap(exporter.ExportToBitmap(viewModel[j].Graph));
                         i++;

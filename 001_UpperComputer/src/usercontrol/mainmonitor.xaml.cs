@@ -90,6 +90,7 @@ namespace UpperComputer.usercontrol
         }
         private void Canvas_MouseWheel(object sender, MouseWheelEventArgs e)
         {
+            zoom(e.Delta);
         }
 
         //根据鼠标滚轮的值进行缩放
