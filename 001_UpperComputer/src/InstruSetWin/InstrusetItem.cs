@@ -12,9 +12,13 @@ namespace UpperComputer.InstruSetWin
         private static readonly SetDisplay set_display = new SetDisplay();
 
         #region 范围检查
+        /// <summary>
+        /// 数字文本；""、"+"、"-"、"." 不是数字
+        /// </summary>
         public static bool IsNumeric(string value)
         {
-            return SetDisplay.IsNumeric(value);
+            decimal number;
+            return SetDisplay.IsNumeric(value) && decimal.TryParse(value, out number);
         }
 
         /// <summary>

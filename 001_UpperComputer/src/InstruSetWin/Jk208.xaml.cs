@@ -362,7 +362,7 @@ namespace UpperComputer.InstruSetWin
             else
             {
                 // The key here is the parameter index, not the device address. Indices 14, 18, 22
-                // and 25 are the ones TranferParameter scales with TenTimes_in, and 2 and 3 pair
+                // and 26 are the ones TranferParameter scales with TenTimes_in, and 2 and 3 pair
                 // with ALM_in. Changing one side of a pair without the other makes readback
                 // disagree with what was written.
                 switch (addr)
@@ -389,7 +389,7 @@ namespace UpperComputer.InstruSetWin
                     case 18:
                         value = InstrusetItem.DivTen_out(value);
                         break;
-                    case 25:
+                    case 26:
                         value = InstrusetItem.DivTen_out(value);
                         break;
                     case 14:
@@ -509,7 +509,7 @@ namespace UpperComputer.InstruSetWin
                 case 18:
                     temp = InstrusetItem.TenTimes_in(value);
                     break;
-                case 25:
+                case 26:
                     temp = InstrusetItem.TenTimes_in(value);
                     break;
                 case 14:
@@ -541,7 +541,7 @@ namespace UpperComputer.InstruSetWin
                 case 21:
                 case 23:
                 case 24:
-                case 26:
+                case 25:
                 case 27:
                     temp = InstrusetItem.General_in(value);
                     break;

@@ -527,9 +527,11 @@ namespace UpperComputer.InstruSetWin
             int valueInt = 0;
             switch (parameter_adr)
             {
-                // Row 0 is the only row sent through TenTimes_in. Every other row goes through
+                // Rows 0, 5 and 16 are sent through TenTimes_in. Every other row goes through
                 // General_in.
                 case 0:
+                case 5:
+                case 16:
                     valueInt = InstrusetItem.TenTimes_in(value);
                     break;
                 case 1:
@@ -538,7 +540,6 @@ namespace UpperComputer.InstruSetWin
                 case 2:
                 case 3:
                 case 4:
-                case 5:
                 case 6:
                 case 7:
                 case 8:
@@ -551,7 +552,6 @@ namespace UpperComputer.InstruSetWin
                 case 13:
                 case 14:
                 case 15:
-                case 16:
                 case 17:
                 case 18:
                 case 19:
@@ -583,7 +583,7 @@ namespace UpperComputer.InstruSetWin
             // being handed to SV_out or DivTen_out.
             if (value == "读取失败")
                 return value;
-            // Only rows 0 and 5 are reformatted. Every other index, including indexes with no
+            // Only rows 0, 5 and 16 are reformatted. Every other index, including indexes with no
             // case, is shown exactly as the read returned it.
             switch (addr)
             {
@@ -616,6 +616,7 @@ namespace UpperComputer.InstruSetWin
                 case 15:
                     break;
                 case 16:
+                    value = InstrusetItem.DivTen_out(value);
                     break;
                 case 17:
                     break;

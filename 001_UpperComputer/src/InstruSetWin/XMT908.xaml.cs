@@ -118,8 +118,8 @@ namespace UpperComputer.InstruSetWin
         /// </summary>
         public int TranferParameter(int parameter_adr, string value)
         {
-            // The slots scaled here are the ones TranferDisplay divides by ten: 0, 1, 2, 9, 24 and
-            // 28. Keep the two lists in step, or a value read and written back unchanged will
+            // The slots scaled here are the ones TranferDisplay divides by ten: 0, 1, 2, 3, 9, 24
+            // and 28. Keep the two lists in step, or a value read and written back unchanged will
             // drift by a factor of ten. For example, BW entered as 5.5 goes out as 55.
             int v_value = 0;
             switch (parameter_adr)
@@ -131,6 +131,9 @@ namespace UpperComputer.InstruSetWin
                     v_value = InstrusetItem.TenTimes_in(value);
                     break;
                 case 2://变送调整
+                    v_value = InstrusetItem.TenTimes_in(value);
+                    break;
+                case 3://FS1 满度值
                     v_value = InstrusetItem.TenTimes_in(value);
                     break;
                 case 9:
@@ -203,6 +206,7 @@ namespace UpperComputer.InstruSetWin
                         value = InstrusetItem.Cool_out(value);
                         break;
                     case 3://3//FS1 满度值（Degree）
+                        value = InstrusetItem.DivTen_out(value);
                         break;
                     case 4://4//FS2 满度值（Vlaue）
                         break;

@@ -49,6 +49,8 @@ namespace UpperComputer.Tests.InstruSetWin
                 || InstrusetItem.Hour_scope("24") || InstrusetItem.Mins_scope("60"));
             Assert.False(InstrusetItem.ALM_scope("x"));
             Assert.False(InstrusetItem.IsNumeric("12a"));
+            Assert.False(InstrusetItem.IsNumeric("") || InstrusetItem.IsNumeric("-") || InstrusetItem.IsNumeric("."));
+            Assert.True(InstrusetItem.IsNumeric("-12.5"));
         }
 
         [Fact]
