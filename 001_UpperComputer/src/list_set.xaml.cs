@@ -120,6 +120,8 @@ namespace UpperComputer
             int _n = data[2];
             if (_n != data.Length - 5)
                 return false;
+            // The first register, high byte first, read as a signed 16-bit value.
+            reading = (short)((data[3] << 8) | data[4]);
             Console.WriteLine("读出来的数" + reading.ToString());
             Console.WriteLine("读出来的数{0}", reading);
             // Buffer is cleared on success so that a later read cannot accept this same frame
@@ -142,11 +144,12 @@ namespace UpperComputer
             while (!_result && _n < MAX_READTIME)
             {
                 // The request asks for a function 3 reply, which SetDataReceive files into Buffer.
-                // Buffer is checked after the wait.
+                // Buffer is emptied first, because a reply carries no register number and one that
+                // came late for an earlier request would be taken as this one's.
+                Buffer = null;
                 Modbus.WriteCmdOnce(address, parameter_num, 1, 3);
                 Console.WriteLine("读取时");
-                // A reply must arrive within 200 ms of the request to count for this attempt. A
-                // late reply can still be picked up by the next attempt.
+                // A reply must arrive within 200 ms of the request to count for this attempt.
                 Thread.Sleep(200);
                 _result = ReadBuff(Buffer);
                 ++_n;

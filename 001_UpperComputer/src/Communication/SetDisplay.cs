@@ -38,20 +38,26 @@ namespace UpperComputer.Communication
                             return false;
                         }
                         break;
-                    // Cases that only break accept any text that passed IsNumeric, as does any
-                    // parameter_adr with no case.
+                    // Coded and integer parameters need a whole number, because TranferParameter
+                    // converts them with Convert.ToInt32. Case 27 accepts any text that passed
+                    // IsNumeric, as does any parameter_adr with no case.
                     case 1://传感器类型 0-7
+                        if (!IsInt(value)) return false;
+                        if (Convert.ToInt32(value) > 7 || Convert.ToInt32(value) < 0) IsRight = false;
                         break;
 
+                    // Limits take whole or decimal numbers; bare sign or point text fails.
                     case 2://传感器上限   
-                        if(IsInt(value)) IsRight = false;
+                        if (!IsFloat(value)) return false;
                         break;
                     case 3://传感器下限   
-                        if (IsInt(value)) IsRight = false;
+                        if (!IsFloat(value)) return false;
                         break;
                     case 4://小数点
+                        if (!IsInt(value)) return false;
                         break;
                     case 5://滤波常数
+                        if (!IsInt(value)) return false;
                         break;
                     case 6://保持时间 4-120
                         if (IsInt(value))
@@ -80,10 +86,13 @@ namespace UpperComputer.Communication
                         }
                         break;
                     case 8://波特率
+                        if (!IsInt(value)) return false;
                         break;
                     case 9://数据格式
+                        if (!IsInt(value)) return false;
                         break;
                     case 10://功能选择
+                        if (!IsInt(value)) return false;
                         break;
                     case 11://报警1的上线
                     case 12://报警1的下限

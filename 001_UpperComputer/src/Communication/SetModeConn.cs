@@ -139,6 +139,8 @@ namespace UpperComputer.Communication
         //写入指定功能码数据，返回写指令是否成功
         public bool StartWrite(int parameter_num, int para_value, int address)
         {
+            // An echo left from an earlier write of the same value must not count for this one.
+            WBuffer = null;
             Modbus.WriteCmdOnce(address, parameter_num, para_value,6);
             Thread.Sleep(500);
             if(WriteBuff(WBuffer, parameter_num, para_value))

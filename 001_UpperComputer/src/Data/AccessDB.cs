@@ -239,8 +239,9 @@ namespace UpperComputer.Data
             else
             {
                 // Single quotes are doubled so the type text stays inside the Access string
-                // literal.
-                sql_value = sql_value + "Type='" + (type ?? "").Replace("'", "''") + "' and";
+                // literal. The channel terms follow in a parenthesis of their own, closed below,
+                // because AND binds tighter than OR and the type must hold for every term.
+                sql_value = sql_value + "Type='" + (type ?? "").Replace("'", "''") + "' and (";
             }
             // adr == 10000 builds terms for all 64 addresses in one string; any other value builds
             // terms for that address only.
@@ -297,6 +298,9 @@ namespace UpperComputer.Data
                     }
                     
             }
+            // " Adr=100)" closes the type's parenthesis; the caller adds the outer one.
+            if (type != "" && sql_value != "")
+                sql_value = sql_value + " Adr=100) or";
             return sql_value;
         }
         /// <summary>

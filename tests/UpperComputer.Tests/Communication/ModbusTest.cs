@@ -67,6 +67,7 @@ namespace UpperComputer.Tests.Communication
 
             Assert.Equal("42", conn.StartRead(0x0010, 2));
             Assert.True(conn.StartWrite(0x0010, -5, 2));
+            Assert.False(conn.StartWrite(0x0010, -5, 9));
             Assert.Equal(-5, instruments[2, 0x0010]);
             Assert.Equal("-5", conn.StartRead(0x0010, 2));
 

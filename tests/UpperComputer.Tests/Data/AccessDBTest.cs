@@ -34,10 +34,11 @@ namespace UpperComputer.Tests.Data
             Assert.True(db.MonitorDataAdd(3, 1, "25.3", "XMT-J1638"));
             Assert.True(db.MonitorDataAdd(3, 2, "HH", "XMT-J1638"));
             Assert.True(db.MonitorDataAdd(5, 1, "10", "XMT-JK808"));
-            bool[,] ticked = Ticked((3, 1), (5, 1));
+            Assert.True(db.MonitorDataAdd(5, 2, "11", "XMT-J1638"));
+            bool[,] ticked = Ticked((3, 1), (5, 1), (5, 2));
 
             List<PV_record> all = db.GetPVvalueRecord(from, to, ticked, "");
-            Assert.Equal(new[] { "3:1=25.3 XMT-J1638", "5:1=10 XMT-JK808" }, Rows(all));
+            Assert.Equal(new[] { "3:1=25.3 XMT-J1638", "5:1=10 XMT-JK808", "5:2=11 XMT-J1638" }, Rows(all));
             Assert.InRange(Convert.ToDateTime(all[0].Record_time), from, to);
 
             Assert.Equal(new[] { "5:1=10 XMT-JK808" }, Rows(db.GetPVvalueRecord(from, to, ticked, "XMT-JK808")));

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using UpperComputer.InstruSetWin;
+using UpperComputer.Communication;
 using Xunit;
 
 namespace UpperComputer.Tests.InstruSetWin
@@ -47,7 +48,9 @@ namespace UpperComputer.Tests.InstruSetWin
                 && InstrusetItem.Hour_scope("23") && InstrusetItem.Mins_scope("59"));
             Assert.False(InstrusetItem.Year_scope("100") || InstrusetItem.Month_scope("13") || InstrusetItem.Date_scope("32")
                 || InstrusetItem.Hour_scope("24") || InstrusetItem.Mins_scope("60"));
-            Assert.False(InstrusetItem.ALM_scope("x"));
+            Assert.True(InstrusetItem.ALM_scope("100") && InstrusetItem.ALM_scope("-12.5"));
+            Assert.False(InstrusetItem.ALM_scope("x") || InstrusetItem.ALM_scope("-") || InstrusetItem.ALM_scope("."));
+            Assert.False(new SetDisplay().IsRightValue(1, "1.5") || new SetDisplay().IsRightValue(1, "8") || new SetDisplay().IsRightValue(4, "0.5"));
             Assert.False(InstrusetItem.IsNumeric("12a"));
             Assert.False(InstrusetItem.IsNumeric("") || InstrusetItem.IsNumeric("-") || InstrusetItem.IsNumeric("."));
             Assert.True(InstrusetItem.IsNumeric("-12.5"));
