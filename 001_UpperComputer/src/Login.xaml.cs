@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
 using System.Configuration;
+using UpperComputer.Data;
 
 namespace UpperComputer
 {
@@ -60,7 +61,7 @@ namespace UpperComputer
                 }
                 else if (!App.watch_dog)
                     MessageBox.Show("请插入加密狗", "提示");
-                else if (name_txt == Login.GetSettingString("userName") && pwd_txt == Login.GetSettingString("password"))
+                else if (name_txt == Login.GetSettingString("userName") && PasswordHash.Verify(pwd_txt, Login.GetSettingString("password")))
                 {
                     MainWindow mainwindow = new MainWindow();
                     this.Close();
@@ -89,9 +90,10 @@ namespace UpperComputer
             string pwd_txt = this.txt_Pwd_old.Password;
             string pwd_newtxt = this.txt_Pwd_new.Password;
 
-            if (pwd_txt == Login.GetSettingString("password"))
+            // The password is kept as a salted hash, never as plain text.
+            if (PasswordHash.Verify(pwd_txt, Login.GetSettingString("password")))
             {
-                Login.UpdateSettingString("password", pwd_newtxt);
+                Login.UpdateSettingString("password", PasswordHash.Hash(pwd_newtxt));
                 MessageBox.Show("修改成功", "请登录！");
             }
             else

@@ -21,6 +21,7 @@ namespace UpperComputer
     public partial class MainWindow : Window, IComponentConnector
     {
         private System.Threading.Thread listenThread;
+        private Thread recordThread;
         public UpperComputer.Pages.monitor_mode1 mode1 = new UpperComputer.Pages.monitor_mode1();
         public UpperComputer.Pages.monitor_mode2 mode2 = new UpperComputer.Pages.monitor_mode2();
         public UpperComputer.Pages.monitor_mode3 mode3 = new UpperComputer.Pages.monitor_mode3();
@@ -341,14 +342,12 @@ namespace UpperComputer
 
         private void btn_monitor_launch_Click(object sender, RoutedEventArgs e)/*监控->启动监控*/
         {
-            // A fresh thread is built on every click, but it is started only in the start branch
-            // below. In the stop branch it replaces the reference to the running thread without
-            // being started.
-            listenThread = new System.Threading.Thread(new System.Threading.ThreadStart(monitor_value_on));//监控线程
-            listenThread.IsBackground = true;
-            
+            // A fresh thread is built only in the start branch, so the stop branch aborts the
+            // thread that is running.
             if (Monitor_bool == false)//未监控
             {
+                listenThread = new System.Threading.Thread(new System.Threading.ThreadStart(monitor_value_on));//监控线程
+                listenThread.IsBackground = true;
                 Monitor_bool = true;
                 monitor_mode.Content = "监控中";
                 btn_record_launch.IsEnabled = true;
@@ -380,8 +379,8 @@ namespace UpperComputer
                 {
                     record_control();
                 }
-                // Clearing this flag is what ends the monitor_value_on loop, after at most about
-                // one second of sleep. The record loop likewise ends only after its current wait.
+                // Clearing this flag ends the monitor_value_on loop; the abort below stops it
+                // during its sleep, so it does not refresh the cleared values.
                 Monitor_bool = false;
                 monitor_mode.Content = "停止";
                 btn_record_launch.IsEnabled = false;
@@ -436,12 +435,12 @@ namespace UpperComputer
 
         private void record_control()
         {
-            // A new thread object is made on every call, but only the start branch runs it.
-            // Stopping works by clearing Record_bool.
-            Thread recordThread = new Thread(new ThreadStart(this.record_value));//记录线程
-            recordThread.IsBackground = true;
+            // A new thread object is made only in the start branch; stopping clears Record_bool
+            // and aborts that thread during its wait, so it writes no batch after the stop.
             if (Record_bool == false)
             {
+                recordThread = new Thread(new ThreadStart(this.record_value));//记录线程
+                recordThread.IsBackground = true;
                 Record_bool = true;
                 AccessDB.record_mode = "记录中";
                 recordThread.Start();

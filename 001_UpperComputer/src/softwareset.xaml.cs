@@ -37,6 +37,7 @@ namespace UpperComputer
             link_timeout = Convert.ToInt32(Setting.GetSettingString("Connect_timeout"));
             show_instru_setting();
             string stored_column_num = Setting.GetSettingString("Table_column_num");
+            table_column_num = Convert.ToInt32(stored_column_num);
             foreach (ComboBoxItem item in table_width_combobox.Items)
             {
                 item.IsSelected = (string)item.Content == stored_column_num;
@@ -91,8 +92,15 @@ namespace UpperComputer
         #region 保存修改1
         private void instru_constant_set_btn_Click(object sender, RoutedEventArgs e)
         {
-            upper_lim = Convert.ToInt16(instru_upper_lim.Text);
-            lower_lim = Convert.ToInt16(instru_lower_lim.Text);
+            short upper, lower;
+            // Blank, non-numeric or out-of-range text is refused instead of crashing the window.
+            if (!short.TryParse(instru_upper_lim.Text, out upper) || !short.TryParse(instru_lower_lim.Text, out lower))
+            {
+                MessageBox.Show("设置数值范围有误", "提示");
+                return;
+            }
+            upper_lim = upper;
+            lower_lim = lower;
            
             Setting.UpdateSettingString("Max_controller_connect_num", controller_total.ToString());
             Setting.UpdateSettingString("PV_decimal_point", PV_decimal.ToString());

@@ -92,6 +92,8 @@ namespace InstallDB
                 RegistryKey LOCAL_MACHINE_SOFTWARE = HKEY_LOCAL_MACHINE.OpenSubKey("SOFTWARE", true);
                 // CreateSubKey also opens the key if it already exists.
                 RegistryKey appKey = LOCAL_MACHINE_SOFTWARE.CreateSubKey("TorroBex");
+                appKey.Close();
+                LOCAL_MACHINE_SOFTWARE.Close();
             }
             catch (Exception ex)
             {
@@ -114,6 +116,8 @@ namespace InstallDB
                 RegistryKey LOCAL_MACHINE_SOFTWARE = HKEY_LOCAL_MACHINE.OpenSubKey("SOFTWARE", true);
                 RegistryKey appKey = LOCAL_MACHINE_SOFTWARE.OpenSubKey(keyname, true);
                 appKey.SetValue(name, tovalue);
+                appKey.Close();
+                LOCAL_MACHINE_SOFTWARE.Close();
             }
             catch (Exception ex)
             {
@@ -142,6 +146,11 @@ namespace InstallDB
             catch
             {
                 return "";
+            }
+            finally
+            {
+                if (appKey != null) appKey.Close();
+                LOCAL_MACHINE_SOFTWARE.Close();
             }
             return registData;
         }

@@ -261,8 +261,8 @@ namespace UpperComputer.InstruSetWin
 
 
                     // The list position is sent, not the item text, so the item order must follow
-                    // the device's coding. SelectedIndex is -1 while nothing is chosen.
-                    receive_temp = this.list_num_1.SelectedIndex.ToString();
+                    // the device's coding. While nothing is chosen it stays null, so no -1 is sent.
+                    if (this.list_num_1.SelectedIndex >= 0) receive_temp = this.list_num_1.SelectedIndex.ToString();
                     break;
                 case 2:
                     receive_temp = this.list_num_2.Text.Trim();
@@ -274,7 +274,7 @@ namespace UpperComputer.InstruSetWin
                     receive_temp = this.list_num_4.Text.Trim();
                     break;
                 case 5:
-                    receive_temp = this.list_num_5.SelectedIndex.ToString();
+                    if (this.list_num_5.SelectedIndex >= 0) receive_temp = this.list_num_5.SelectedIndex.ToString();
                     break;
                 case 6:
                     receive_temp = this.list_num_6.Text.Trim();
@@ -290,7 +290,7 @@ namespace UpperComputer.InstruSetWin
                     break;
                 case 10:
 
-                    receive_temp = this.list_num_10.SelectedIndex.ToString();
+                    if (this.list_num_10.SelectedIndex >= 0) receive_temp = this.list_num_10.SelectedIndex.ToString();
                     break;
                 case 11:
                     receive_temp = this.list_num_12.Text.Trim();

@@ -37,6 +37,8 @@ namespace UpperComputer.Pages
 
         private bool HaveUploadBackupFile = false;
 
+        private System.Windows.Xps.Packaging.XpsDocument doc1;
+
         public data_recover()
         {
             InitializeComponent();
@@ -110,8 +112,13 @@ namespace UpperComputer.Pages
             if (!excel_export.Error && Excel_export.xpsFilePath != null)
             {
                 //XPS document
-                System.Windows.Xps.Packaging.XpsDocument doc = new System.Windows.Xps.Packaging.XpsDocument(Excel_export.xpsFilePath, System.IO.FileAccess.ReadWrite);
-                this.documentViewer1.Document = doc.GetFixedDocumentSequence();
+                // The previous preview is closed so its file is released; the new one is only read.
+                if (doc1 != null)
+                {
+                    doc1.Close();
+                }
+                doc1 = new System.Windows.Xps.Packaging.XpsDocument(Excel_export.xpsFilePath, System.IO.FileAccess.Read);
+                this.documentViewer1.Document = doc1.GetFixedDocumentSequence();
             }
             excel_export.Error = false;
 

@@ -308,8 +308,14 @@ namespace UpperComputer.Pages
                     {
                         using (Bitmap bmp = Merge(mybitmap))
                         {
-                            bmp.Save(stream, System.Drawing.Imaging.ImageFormat.Png); //保存为png  
+                            // Saved in the format of the chosen filter: 1 BMP, 2 PNG, 3 JPG.
+                            bmp.Save(stream, saveFileDialog.FilterIndex == 1 ? System.Drawing.Imaging.ImageFormat.Bmp
+                                : saveFileDialog.FilterIndex == 3 ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png);
                         }
+                    }
+                    foreach (Bitmap curve in mybitmap)
+                    {
+                        curve.Dispose();
                     }
                     System.Windows.MessageBox.Show("保存成功!");
                 }
@@ -391,7 +397,11 @@ namespace UpperComputer.Pages
                 encoder.Frames.Add(BitmapFrame.Create(source));
                 encoder.Save(stream);
 
-                return new Bitmap(stream);
+                // Copied, because a Bitmap read from a stream needs that stream for its lifetime.
+                using (Bitmap read = new Bitmap(stream))
+                {
+                    return new Bitmap(read);
+                }
             }
         }
 

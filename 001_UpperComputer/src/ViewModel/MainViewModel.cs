@@ -410,7 +410,11 @@ namespace UpperComputer.ViewModel
                         // here. For example, 3 gives a 3000 ms pause between samples. Thread.Sleep
                         // rejects negative values other than -1, which waits forever.
                         Thread.Sleep(1000 * interval_time);                                                           //时间增量
+                        // SeriesList is locked against edit_series and default_curve on the UI
+                        // thread, and each chart's SyncRoot against its drawing.
+                        lock (SeriesList)
                         foreach (RunningSeries series in SeriesList)
+                        lock (graph(series.adr).SyncRoot)
                         {
                             ((DataPointSeries)series._series).Points.Add(DateTimeAxis.CreateDataPoint(DateTime.Now, temperature(series.adr, series.channel)));   //创建一个新的时间点
                             // This keeps a rolling window of at most 10 points per series. The new
@@ -451,6 +455,11 @@ namespace UpperComputer.ViewModel
                         graph_adr8.ResetAllAxes();
                         graph_adr9.InvalidatePlot(true);
                         graph_adr9.ResetAllAxes();
+                        for (int i = 10; i < 64; i++)
+                        {
+                            graph(i).InvalidatePlot(true);
+                            graph(i).ResetAllAxes();
+                        }
                     }
                 }
             });
@@ -463,8 +472,8 @@ namespace UpperComputer.ViewModel
         static private int interval_time = 1;
         private DateTimeAxis y_axis()
         {
+            // The time axis, at the bottom by default. It spans whatever the kept points cover.
             DateTimeAxis axisLeft = new DateTimeAxis();
-            axisLeft.MaximumRange = 0.0001;
             // Ticks show only minutes and seconds, which suits a window of a few samples. Spans of
             // an hour or more would repeat labels.
             axisLeft.StringFormat = "mm分ss秒";
@@ -472,17 +481,13 @@ namespace UpperComputer.ViewModel
         }
         private LinearAxis x_axis()
         {
-            // MinimumRange and MaximumRange are both 5, so the visible span is held at exactly 5
-            // units. The 0.2 paddings add 20% of that span on each side, and MajorStep 1 puts a
-            // tick at every unit.
+            // The temperature axis on the left, fitted to the values. The 0.2 paddings add 20% of
+            // the span on each side.
             var axisBottom = new LinearAxis()
             {
-                Position = AxisPosition.Bottom,//指定X轴 底部显示
+                Position = AxisPosition.Left,//温度 纵轴显示
                 MaximumPadding = 0.2,
-                MinimumPadding = 0.2,
-                MajorStep = 1,//设置主单位刻度    横坐标的大小   
-                MaximumRange = 5,
-                MinimumRange = 5
+                MinimumPadding = 0.2
             };
             return axisBottom;
         }
@@ -497,21 +502,17 @@ namespace UpperComputer.ViewModel
         private static DateTimeAxis y_axis_()
         {
             DateTimeAxis axisLeft = new DateTimeAxis();
-            axisLeft.MaximumRange = 0.0001;
             axisLeft.StringFormat = "mm分ss秒";
             return axisLeft;
         }
         private static LinearAxis x_axis_()
         {
-            // Same fixed 5-unit span, 20% padding and unit ticks as x_axis, for use by set_plot.
+            // Same left temperature axis and 20% padding as x_axis, for use by set_plot.
             var axisBottom = new LinearAxis()
             {
-                Position = AxisPosition.Bottom,//指定X轴 底部显示
+                Position = AxisPosition.Left,//温度 纵轴显示
                 MaximumPadding = 0.2,
-                MinimumPadding = 0.2,
-                MajorStep = 1,//设置主单位刻度    横坐标的大小   
-                MaximumRange = 5,
-                MinimumRange = 5
+                MinimumPadding = 0.2
             };
             return axisBottom;
         }
@@ -677,8 +678,12 @@ namespace UpperComputer.ViewModel
                 s._series.InterpolationAlgorithm = OxyPlot.InterpolationAlgorithms.CanonicalSpline;
                 // The series goes into the chart first and then into SeriesList. From then on the
                 // sampling loop feeds it on every tick.
-                graph(_adr).Series.Add(s._series);
-                SeriesList.Add(s);
+                lock (SeriesList)
+                lock (graph(_adr).SyncRoot)
+                {
+                    graph(_adr).Series.Add(s._series);
+                    SeriesList.Add(s);
+                }
             }
 
             else if (!_status)
@@ -686,10 +691,12 @@ namespace UpperComputer.ViewModel
                 // Iterate over a ToArray snapshot because removing from SeriesList inside a
                 // foreach over the live collection throws InvalidOperationException. If the same
                 // address and channel were added twice, both entries are removed in this pass.
+                lock (SeriesList)
                 foreach (RunningSeries s in SeriesList.ToArray())
                 {
                     if (s.adr == _adr && s.channel == _channel)
                     {
+                        lock (graph(_adr).SyncRoot)
                         graph(_adr).Series.Remove(s._series);
                         // RunningSeries is a struct, so Remove matches by field-wise equality,
                         // including the LineSeries reference. Each added entry holds its own new
@@ -729,6 +736,11 @@ namespace UpperComputer.ViewModel
             graph_adr8.ResetAllAxes();
             graph_adr9.InvalidatePlot(true);
             graph_adr9.ResetAllAxes();
+            for (int i = 10; i < 64; i++)
+            {
+                graph(i).InvalidatePlot(true);
+                graph(i).ResetAllAxes();
+            }
         }
 
         /// <summary>
@@ -827,12 +839,16 @@ namespace UpperComputer.ViewModel
         {
             // Snapshot for the same reason as in edit_series. Removing while enumerating the live
             // collection would throw.
+            lock (SeriesList)
             foreach (RunningSeries s in SeriesList.ToArray())
             {
                 int i = s.adr;
+                lock (graph(i).SyncRoot)
                 graph(i).Series.Remove(s._series);
                 SeriesList.Remove(s);
             }
+            // Redrawn at once, so the removed curves go also while monitoring is off.
+            refrash_plot();
         }
 
         /// <summary>

@@ -19,16 +19,15 @@ namespace UpperComputer.usercontrol
         /// channel, and a value above 16 shows all of them.
         /// </summary>
         public static readonly DependencyProperty channel_num_Property =
-                           DependencyProperty.Register("channel_num", typeof(int), typeof(Search_Choose_list), new PropertyMetadata(16));
+                           DependencyProperty.Register("channel_num", typeof(int), typeof(Search_Choose_list), new PropertyMetadata(16,
+                               (d, e) => ((Search_Choose_list)d).edit_channel_num((int)e.NewValue)));
         public int channel_num
         {
             get { return (int)this.GetValue(channel_num_Property); }
             set
             {
-                // The layout is refreshed only when this CLR setter runs. A binding or a direct
-                // SetValue changes the value without calling edit_channel_num.
+                // The change callback refreshes the layout, also for a binding or SetValue.
                 this.SetValue(channel_num_Property, (int)value);
-                edit_channel_num(value);
             }
         }
         /// <summary>

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Xml.Linq;
 using UpperComputer.Data;
 using Xunit;
 
@@ -13,6 +15,16 @@ namespace UpperComputer.Tests.Data
             Setting.UpdateSettingString("COM_number", "COM8");
             Assert.Equal("COM8", Setting.GetSettingString("COM_number"));
             Assert.Null(Setting.GetSettingString("no_such_key"));
+        }
+
+        [Fact]
+        public void The_login_password_is_kept_as_a_salted_hash()
+        {
+            string stored = XDocument.Load("UpperComputer.exe.config").Descendants("add")
+                .Single(a => (string)a.Attribute("key") == "password").Attribute("value").Value;
+            Assert.NotEqual("123456", stored);
+            Assert.True(PasswordHash.Verify("123456", stored));
+            Assert.False(PasswordHash.Verify("12345", stored));
         }
     }
 }
