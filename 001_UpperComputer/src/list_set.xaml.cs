@@ -493,6 +493,8 @@ namespace UpperComputer
                     // b is the register value converted from the text for this parameter. The echo
                     // is compared against b, not against the text the user typed.
                     int b = cc.TranferParameter(paremeter_num, parameter_value);
+                    // An echo left from an earlier write of the same value must not count.
+                    WBuffer = null;
                     a = Modbus.WriteCmdOnce(address, paremeter_num, b, 6);
                     // The echo must reach WBuffer within 500 ms. A later echo is ignored, and the
                     // write is reported as failed even if the device accepted it.

@@ -100,32 +100,32 @@ namespace UpperComputer.InstruSetWin
         private string get_para_value(int num)
         {
             // Combo box rows (1, 4, 5, 8, 10) send their SelectedIndex as text, so the item order
-            // in those lists is the value written. SelectedIndex is -1 when nothing is selected.
+            // in those lists is the value written. Nothing selected gives null, so no -1 is sent.
             // Text box rows send trimmed text.
             string status = null;
             switch (num)
             {
                 case 0: status = list_num_0.Text.Trim();
                     return status;
-                case 1: status = list_num_1.SelectedIndex.ToString();
+                case 1: if (list_num_1.SelectedIndex >= 0) status = list_num_1.SelectedIndex.ToString();
                     return status;
                 case 2: status = list_num_2.Text.Trim();
                     return status;
                 case 3: status = list_num_3.Text.Trim();
                     return status;
-                case 4: status = list_num_4.SelectedIndex.ToString();
+                case 4: if (list_num_4.SelectedIndex >= 0) status = list_num_4.SelectedIndex.ToString();
                     return status;
-                case 5: status = list_num_5.SelectedIndex.ToString();
+                case 5: if (list_num_5.SelectedIndex >= 0) status = list_num_5.SelectedIndex.ToString();
                     return status;
                 case 6: status = list_num_6.Text.Trim();
                     return status;
                 case 7: status = list_num_7.Text.Trim();
                     return status;
-                case 8: status = list_num_8.SelectedIndex.ToString();
+                case 8: if (list_num_8.SelectedIndex >= 0) status = list_num_8.SelectedIndex.ToString();
                     return status;
                 case 9: status = list_num_9.Text.Trim();
                     return status;
-                case 10: status = list_num_10.SelectedIndex.ToString();
+                case 10: if (list_num_10.SelectedIndex >= 0) status = list_num_10.SelectedIndex.ToString();
                     return status;
                 case 11: status = list_num_11.Text.Trim();
                     return status;

@@ -170,23 +170,23 @@ namespace UpperComputer.InstruSetWin {
         private string get_para_value(int num) {
             string content = null;
             // Text boxes give their trimmed text, empty when blank, and combo boxes give
-            // SelectedIndex as text, "-1" when nothing is chosen. Null comes back only for a
-            // number outside 0 to 17.
+            // SelectedIndex as text. Null comes back for a combo box with nothing chosen and for
+            // a number outside 0 to 17.
             switch (num) {
                 case 0:
                     content = list_num_0.Text.Trim();
                     return content; //传感器功能码
                 case 1:
-                    content = list_num_1.SelectedIndex.ToString();
+                    if (list_num_1.SelectedIndex >= 0) content = list_num_1.SelectedIndex.ToString();
                     return content; //变送器信号输入
                 case 2:
-                    content = list_num_2.SelectedIndex.ToString();
+                    if (list_num_2.SelectedIndex >= 0) content = list_num_2.SelectedIndex.ToString();
                     return content; //线性修正选择
                 case 3:
                     content = list_num_3.Text.Trim();
                     return content; //数字滤波时间常数
                 case 4:
-                    content = list_num_4.SelectedIndex.ToString();
+                    if (list_num_4.SelectedIndex >= 0) content = list_num_4.SelectedIndex.ToString();
                     return content; //外部数字信号使能状态
                 case 5:
                     content = list_num_5.Text.Trim();
@@ -201,7 +201,7 @@ namespace UpperComputer.InstruSetWin {
                     content = list_num_8.Text.Trim();
                     return content; //数字输出地址码
                 case 9:
-                    content = list_num_9.SelectedIndex.ToString();
+                    if (list_num_9.SelectedIndex >= 0) content = list_num_9.SelectedIndex.ToString();
                     return content; //串口波特率选择
                 case 10:
                     // From tag 10 on, the controls are numbered one higher (list_num_11 for tag
@@ -227,7 +227,7 @@ namespace UpperComputer.InstruSetWin {
                     content = list_num_17.Text.Trim();
                     return content; //BG最小交流
                 case 17:
-                    content = list_num_18.SelectedIndex.ToString();
+                    if (list_num_18.SelectedIndex >= 0) content = list_num_18.SelectedIndex.ToString();
                     return content; //AT自动阈值使能
                 default: return content;
             }
@@ -311,8 +311,8 @@ namespace UpperComputer.InstruSetWin {
             Button btn = sender as Button;
             int tag = System.Convert.ToInt16(btn.Tag.ToString());
             string value = get_para_value(tag);
-            // Only an unknown tag gives null; blank text goes on to the range check and is refused
-            // there.
+            // An unknown tag or an empty combo box gives null; blank text goes on to the range
+            // check and is refused there.
             if (value == null) {
                 MessageBox.Show("请填写设置数值", "提示");
             } else if (IsRightValue(tag, value)) {

@@ -280,8 +280,8 @@ namespace UpperComputer.InstruSetWin
                     return value;
                 case 10:
                     // ComboBox slots send the selected position, not the shown text, so the order
-                    // of items must match the device's coding. With nothing selected this is "-1".
-                    value = list_num_10.SelectedIndex.ToString();
+                    // of items must match the device's coding. With nothing selected this is null.
+                    if (list_num_10.SelectedIndex >= 0) value = list_num_10.SelectedIndex.ToString();
                     return value;
                 case 11:
                     value = list_num_11.Text.Trim();
@@ -296,28 +296,28 @@ namespace UpperComputer.InstruSetWin
                     value = list_num_12.Text.Trim();
                     return value;
                 case 13:
-                    value = list_num_13.SelectedIndex.ToString();
+                    if (list_num_13.SelectedIndex >= 0) value = list_num_13.SelectedIndex.ToString();
                     return value;
                 case 14:
                     value = list_num_14.Text.Trim();
                     return value;
                 case 15:
-                    value = list_num_15.SelectedIndex.ToString();
+                    if (list_num_15.SelectedIndex >= 0) value = list_num_15.SelectedIndex.ToString();
                     return value;
 
 
 
                 case 16:
-                    value = list_num_16.SelectedIndex.ToString();
+                    if (list_num_16.SelectedIndex >= 0) value = list_num_16.SelectedIndex.ToString();
                     return value;
                 case 17:
-                    value = list_num_17.SelectedIndex.ToString();
+                    if (list_num_17.SelectedIndex >= 0) value = list_num_17.SelectedIndex.ToString();
                     return value;
                 case 18:
-                    value = list_num_18.SelectedIndex.ToString();
+                    if (list_num_18.SelectedIndex >= 0) value = list_num_18.SelectedIndex.ToString();
                     return value;
                 case 19:
-                    value = list_num_19.SelectedIndex.ToString();
+                    if (list_num_19.SelectedIndex >= 0) value = list_num_19.SelectedIndex.ToString();
                     return value;
 
 
@@ -332,7 +332,7 @@ namespace UpperComputer.InstruSetWin
                     value = list_num_22.Text.Trim();
                     return value;
                 case 23:
-                    value = list_num_23.SelectedIndex.ToString();
+                    if (list_num_23.SelectedIndex >= 0) value = list_num_23.SelectedIndex.ToString();
                     return value;
 
 
@@ -342,7 +342,7 @@ namespace UpperComputer.InstruSetWin
                     value = list_num_24.Text.Trim();
                     return value;
                 case 25:
-                    value = list_num_25.SelectedIndex.ToString();
+                    if (list_num_25.SelectedIndex >= 0) value = list_num_25.SelectedIndex.ToString();
                     return value;
                 case 26:
                     value =  list_num_26.Text.Trim();
@@ -512,8 +512,8 @@ namespace UpperComputer.InstruSetWin
 
             string num_set = get_para_value(temp);
 
-            // get_para_value returns null only for a slot outside 0..30; a filled-in or empty box
-            // comes back as a string.
+            // get_para_value returns null for a slot outside 0..30 and for a combo box with nothing
+            // chosen; a filled-in or empty text box comes back as a string.
             if(num_set==null)
             {
                 MessageBox.Show("请填写设置数值","提示");
