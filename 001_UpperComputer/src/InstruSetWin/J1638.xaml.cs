@@ -184,7 +184,15 @@ namespace UpperComputer.InstruSetWin
                 // that passed their row's scope test.
                 if (IsRightValue(num,value))
                 {
-                    int modebus_value = TranferParameter(num,value);    // 转换参数值为发送数值
+                    int modebus_value;
+                    // A row sent as a whole number refuses a decimal or an oversized number here,
+                    // instead of the conversion ending the program.
+                    try { modebus_value = TranferParameter(num,value); }    // 转换参数值为发送数值
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                    {
+                        MessageBox.Show("设置数值范围有误", "提示");
+                        return;
+                    }
                     bool result= connect.StartWrite(num, modebus_value,address);   // 发送数据,返回是否成功，预留为检验是否设置成功
                     // Only failure is reported; a successful write shows nothing.
                     if (result == false)

@@ -227,7 +227,15 @@ namespace UpperComputer.InstruSetWin
             // units the user types.
             if (IsRightValue(num, value))
             {
-                int numberTranfer = TranferParameter(num, value);
+                int numberTranfer;
+                // A row sent as a whole number refuses a decimal or an oversized number here,
+                // instead of the conversion ending the program.
+                try { numberTranfer = TranferParameter(num, value); }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    MessageBox.Show("设置数值范围有误", "提示");
+                    return;
+                }
                 Boolean isSucceed;
                 isSucceed = connect.StartWrite(num, numberTranfer, this.address);
                 // A successful write shows no message; only a failed one is reported.

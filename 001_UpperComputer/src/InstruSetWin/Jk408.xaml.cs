@@ -316,7 +316,15 @@ namespace UpperComputer.InstruSetWin {
             if (value == null) {
                 MessageBox.Show("请填写设置数值", "提示");
             } else if (IsRightValue(tag, value)) {
-                int transfer_value = TranferParameter(tag, value);
+                int transfer_value;
+                // A row sent as a whole number refuses a decimal or an oversized number here,
+                // instead of the conversion ending the program.
+                try { transfer_value = TranferParameter(tag, value); }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    MessageBox.Show("设置数值范围有误", "提示");
+                    return;
+                }
                 // Tags above 9 get the same per-channel offset as a read, and StartWrite
                 // returning false means the link failed.
                 int tmp_write_cmd = tag;

@@ -393,7 +393,15 @@ namespace UpperComputer.InstruSetWin
                 bool l = true;
                 // Conversion runs only after IsRightValue accepted the text. The converters
                 // therefore receive numeric input that passed this row's range check.
-                int valueInt = TranferParameter(j, value);
+                int valueInt;
+                // A row sent as a whole number refuses a decimal or an oversized number here,
+                // instead of the conversion ending the program.
+                try { valueInt = TranferParameter(j, value); }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    MessageBox.Show("设置数值范围有误", "提示");
+                    return;
+                }
                 // StartWriteAIBUS reports failure as false. Nothing clears the input box, so the
                 // operator can resend the same value after checking the connection.
                 l = connect.StartWriteAIBUS(j, valueInt, address);

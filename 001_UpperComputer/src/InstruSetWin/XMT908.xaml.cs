@@ -523,7 +523,15 @@ namespace UpperComputer.InstruSetWin
                 // The range check above runs on the value as the operator typed it. Scaling
                 // happens only after it passes, so the limits in IsRightValue are in display
                 // units.
-                int num_set_temp = TranferParameter(temp, num_set);//将界面上显示的数据化成实际发送的数据
+                int num_set_temp;
+                // A row sent as a whole number refuses a decimal or an oversized number here,
+                // instead of the conversion ending the program.
+                try { num_set_temp = TranferParameter(temp, num_set); }//将界面上显示的数据化成实际发送的数据
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    MessageBox.Show("设置数值范围有误", "提示");
+                    return;
+                }
 
                 int ccc=temp;
 
