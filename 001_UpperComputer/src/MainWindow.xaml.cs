@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Navigation;
 using System.Threading;
 using System.Windows.Markup;
 using UpperComputer.Communication;
 using UpperComputer.Pages;
 using UpperComputer.Data;
-using OxyPlot;
-using OxyPlot.Series;
-using System.Diagnostics;
 
 namespace UpperComputer
 {

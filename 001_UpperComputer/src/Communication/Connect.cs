@@ -1,13 +1,7 @@
 using System;
 using System.Threading;
 using System.IO.Ports;
-using System.Windows;
-using System.Windows.Forms;
-using System.Windows.Threading;
 using UpperComputer.Data;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 
 namespace UpperComputer.Communication

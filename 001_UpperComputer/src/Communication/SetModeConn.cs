@@ -1,7 +1,5 @@
 using System;
 using System.Threading;
-using System.Windows;
-using System.IO.Ports;
 namespace UpperComputer.Communication
 {
     /// <summary>

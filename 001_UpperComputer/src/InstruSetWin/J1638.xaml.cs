@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Threading;
-using UpperComputer.Data;
 using UpperComputer.Communication;
 
 namespace UpperComputer.InstruSetWin

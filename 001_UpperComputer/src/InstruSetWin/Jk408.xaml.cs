@@ -1,10 +1,7 @@
 using System;
-using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Threading;
 using UpperComputer.Communication;
-using UpperComputer.Data;
 
 namespace UpperComputer.InstruSetWin {
     /// <summary>

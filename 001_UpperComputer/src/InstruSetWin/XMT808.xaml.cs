@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using UpperComputer.Communication;
-using GalaSoft.MvvmLight.Command;
-using UpperComputer.Data;
 
 namespace UpperComputer.InstruSetWin
 {

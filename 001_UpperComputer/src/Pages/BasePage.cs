@@ -1,12 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.IO.Ports;//控件  
-using System.Net.Sockets;
 using UpperComputer.Data;
 
 using UpperComputer.Communication;

@@ -1,7 +1,3 @@
-using System.IO.Ports;
-
-
-
 using System.Windows;
 
 using System.Windows.Controls;

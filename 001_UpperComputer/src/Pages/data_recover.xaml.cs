@@ -3,16 +3,9 @@ using System;
 
 using System.Collections.Generic;
 
-using System.IO;
-
 
 
 using System.Windows;
-
-using System.Windows.Controls;
-
-
-using System.Windows.Documents;
 
 
 

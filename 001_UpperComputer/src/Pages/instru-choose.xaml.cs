@@ -1,5 +1,3 @@
-using System.Windows;
-
 namespace UpperComputer.Pages
 {
     /// <summary>

@@ -1,6 +1,3 @@
-using System.Windows;
-using System.Windows.Controls;
-
 namespace UpperComputer.Pages
 {
     public partial class instru_choose : BasePage

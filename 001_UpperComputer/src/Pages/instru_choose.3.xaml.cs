@@ -1,15 +1,3 @@
-using System.Windows;
-using System.Windows.Controls;
-using OxyPlot.Series;
-using OxyPlot;
-using Microsoft.Win32;
-using System.Runtime.CompilerServices;
-using UpperComputer.Data;
-using UpperComputer.Properties;
-using System.Data.Odbc;
-using System.Windows.Threading;
-
-
 namespace UpperComputer.Pages
 {
     /// <summary>

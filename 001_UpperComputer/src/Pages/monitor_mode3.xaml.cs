@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
-using UpperComputer.Data;
 using UpperComputer.ViewModel;
 using UpperComputer.Communication;
 using System.Collections.ObjectModel;

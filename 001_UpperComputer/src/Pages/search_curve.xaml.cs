@@ -1,5 +1,3 @@
-using OxyPlot;
-using OxyPlot.Series;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -7,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using System.Windows.Forms;
 using System.Windows.Media.Imaging;
 using UpperComputer.Data;
 using UpperComputer.ViewModel;

@@ -4,8 +4,6 @@ using System.Windows.Controls;
 
 using System.Windows.Data;
 
-using System.Windows;
-
 namespace UpperComputer.Theme
 {
     /// <summary>

@@ -1,22 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
-
-using Microsoft.SqlServer.Server;
 using OxyPlot;
-using OxyPlot.Wpf;
 using OxyPlot.Series;
 using OxyPlot.Axes;
-using System.Windows;
-using GalaSoft.MvvmLight.CommandWpf;
 using System.Collections.ObjectModel;
-using System.Windows.Threading;
 using UpperComputer.Pages;
-
-using System.Data.OleDb;
 
 using System.Threading;
 

@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System;
-using GalaSoft.MvvmLight;
 using UpperComputer.Data;
 
 namespace UpperComputer.ViewModel
@@ -8,7 +6,6 @@ namespace UpperComputer.ViewModel
     using GalaSoft.MvvmLight;
     using OxyPlot;
     using System.Collections.Generic;
-    using System.Windows;
     /// <summary>
     /// 历史曲线查询窗口的视图模型
     /// </summary>

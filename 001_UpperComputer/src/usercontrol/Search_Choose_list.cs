@@ -1,6 +1,5 @@
 namespace UpperComputer.usercontrol
 {
-    using GalaSoft.MvvmLight.Messaging;
     using System.Windows;
     using System.Windows.Controls;
 

@@ -1,7 +1,5 @@
-using GalaSoft.MvvmLight.Messaging;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Effects;
 
 namespace UpperComputer.usercontrol
 {

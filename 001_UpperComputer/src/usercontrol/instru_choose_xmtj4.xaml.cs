@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using System.Windows.Threading;
 using System.Windows;
 
 namespace UpperComputer.usercontrol

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Media.Effects;
 using UpperComputer.InstruSetWin;
 using UpperComputer.Communication;
 

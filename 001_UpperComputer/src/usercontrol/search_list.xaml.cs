@@ -1,8 +1,5 @@
-using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Threading;
 
 namespace UpperComputer.usercontrol
 {
