@@ -24,10 +24,9 @@ namespace UpperComputer
         {
             try
             {
-                string s = ConfigurationManager.AppSettings[settingName].ToString();
-                return s;
+                return ConfigurationManager.AppSettings[settingName];
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -85,7 +84,6 @@ namespace UpperComputer
         #region 改密码
         private void btn_change_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            string name_txt = this.txt_userName.Text;  //获取用户名
             string pwd_txt = this.txt_Pwd_old.Password;
             string pwd_newtxt = this.txt_Pwd_new.Password;
 

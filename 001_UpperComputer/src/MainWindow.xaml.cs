@@ -402,16 +402,16 @@ namespace UpperComputer
                 Thread.Sleep(1000);
                 BasePage.value_show();
 
-                this.Dispatcher.Invoke((Action)(() =>
+                this.Dispatcher.Invoke(() =>
                 {
                     mode1.value_update_instru();//仪表界面监控数据更新
-                }));
+                });
 
-                this.Dispatcher.Invoke((Action)(() =>
+                this.Dispatcher.Invoke(() =>
                 {
                     mode2.value_update_list();
                     mode3.value_update_curve();
-                }));
+                });
             }
         }
 
@@ -461,12 +461,12 @@ namespace UpperComputer
                 // interval after recording starts. record_time is read again on each pass, so a
                 // new interval from the combo box takes effect at the next wait.
                 Thread.Sleep(1000 * record_time);
-                this.Dispatcher.Invoke((Action)(() =>
+                this.Dispatcher.Invoke(() =>
                 {
                     // Shows the status text AccessDB keeps in record_mode before this pass's rows
                     // are written.
                     record_mode.Content = AccessDB.record_mode;
-                }));              
+                });              
 
                 int type_num = BasePage.get_type_num();
                 
@@ -553,7 +553,7 @@ namespace UpperComputer
         {
             if (BasePage.address_ischeck[adr_num] == true)
             {
-                this.Dispatcher.Invoke((Action)(() =>
+                this.Dispatcher.Invoke(() =>
                 {
                     for (int i = 0; i < type_num; i++)
                     {
@@ -562,7 +562,7 @@ namespace UpperComputer
                             SaveDatatoSQL.MonitorDataAdd(adr_num, i + 1, display.pv_value[i], BasePage.selected_name);
                         }
                     }
-                }));
+                });
             }
         }
 

@@ -488,19 +488,18 @@ namespace UpperComputer
             {
                 if (cc.IsRightValue(paremeter_num, parameter_value) == true)
                 {
-                    bool a;
-                    // b is the register value converted from the text for this parameter. The echo
-                    // is compared against b, not against the text the user typed.
-                    int b = cc.TranferParameter(paremeter_num, parameter_value);
+                    // register_value is converted from the text for this parameter. The echo is
+                    // compared against it, not against the text the user typed.
+                    int register_value = cc.TranferParameter(paremeter_num, parameter_value);
                     // An echo left from an earlier write of the same value must not count.
                     WBuffer = null;
-                    a = Modbus.WriteCmdOnce(address, paremeter_num, b, 6);
+                    Modbus.WriteCmdOnce(address, paremeter_num, register_value, 6);
                     // The echo must reach WBuffer within 500 ms. A later echo is ignored, and the
                     // write is reported as failed even if the device accepted it.
                     Thread.Sleep(500);
                     // The echo is checked against the register number and the raw value that were
                     // sent.
-                    if (WriteBuff(WBuffer, paremeter_num, b)) { MessageBox.Show("修改成功", "提示"); }
+                    if (WriteBuff(WBuffer, paremeter_num, register_value)) { MessageBox.Show("修改成功", "提示"); }
                     else { MessageBox.Show("写入时发生错误，请重试" , "提示"); }
                 }
                 else

@@ -83,9 +83,9 @@ namespace UpperComputer.Communication
         public static byte[] ReadFrame(byte iParamNo, byte iDevAdd)
         {
             ByteArray iSendBuffer = new ByteArray();
-            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
-            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
-            iSendBuffer.Add(((byte)(0x52)));
+            iSendBuffer.Add((byte)(0x80 + iDevAdd));
+            iSendBuffer.Add((byte)(0x80 + iDevAdd));
+            iSendBuffer.Add(0x52);
             iSendBuffer.Add(iParamNo);
             iSendBuffer.Add(new byte[2] { 0x00, 0x00 });
             iSendBuffer.Add(GetSendParity(iParamNo, iDevAdd));
@@ -97,9 +97,9 @@ namespace UpperComputer.Communication
             // A negative value is sent as its 16-bit two's complement.
             iValue &= 0xFFFF;
             ByteArray iSendBuffer = new ByteArray();
-            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
-            iSendBuffer.Add(((byte)(0x80 + iDevAdd)));
-            iSendBuffer.Add(((byte)(0x43)));
+            iSendBuffer.Add((byte)(0x80 + iDevAdd));
+            iSendBuffer.Add((byte)(0x80 + iDevAdd));
+            iSendBuffer.Add(0x43);
             iSendBuffer.Add(iParamNo);
             iSendBuffer.Add((byte)(iValue % 256));
             iSendBuffer.Add((byte)(iValue / 256));

@@ -179,12 +179,12 @@ namespace UpperComputer.Communication
                 }
                 else
                 {
-                    int y = 1;
+                    int digits = 1;
                     if (round_number == 0)
                     {
-                        y = 0;
+                        digits = 0;
                     }
-                    return (Math.Round(Convert.ToDouble(number) / 10, y).ToString());
+                    return (Math.Round(Convert.ToDouble(number) / 10, digits).ToString());
                 }
             }
         }

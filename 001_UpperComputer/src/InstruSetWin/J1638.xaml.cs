@@ -258,7 +258,6 @@ namespace UpperComputer.InstruSetWin
         /// </summary>
         public string TranferDisplay(int addr,String value) 
         {
-            InstrusetItem inst_mes = new InstrusetItem();
             // The failure text is returned as is, so it never goes through a converter meant for
             // register values.
             if (value == "读取失败") return value;

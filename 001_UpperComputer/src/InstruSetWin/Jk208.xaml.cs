@@ -361,7 +361,6 @@ namespace UpperComputer.InstruSetWin
         /// </summary>
         public string TranferDisplay(int addr, string value)
         {
-            InstrusetItem t = new InstrusetItem();
             // StartRead reports a failed read with this exact text. It is passed through
             // unconverted, so the failure shows in the row instead of going to a converter.
             if (value == "读取失败")

@@ -114,7 +114,6 @@ namespace UpperComputer.InstruSetWin {
         }
 
         public string TranferDisplay(int addr, string value) {
-            InstrusetItem insItem = new InstrusetItem();
             // The failure text is returned untouched so the user sees it instead of a converted
             // value.
             if (value == "读取失败") {

@@ -388,7 +388,7 @@ namespace UpperComputer.InstruSetWin
             }
             else if (IsRightValue(j, value))
             {
-                bool l = true;
+                bool isSucceed = true;
                 // Conversion runs only after IsRightValue accepted the text. The converters
                 // therefore receive numeric input that passed this row's range check.
                 int valueInt;
@@ -402,8 +402,8 @@ namespace UpperComputer.InstruSetWin
                 }
                 // StartWriteAIBUS reports failure as false. Nothing clears the input box, so the
                 // operator can resend the same value after checking the connection.
-                l = connect.StartWriteAIBUS(j, valueInt, address);
-                if (!l)
+                isSucceed = connect.StartWriteAIBUS(j, valueInt, address);
+                if (!isSucceed)
                 {
                     MessageBox.Show("设置参数时，连接有误。请检查连接后，重新设置参数。", "提示");
                     return;
@@ -584,7 +584,6 @@ namespace UpperComputer.InstruSetWin
         /// <returns></returns>
         public string TranferDisplay(int addr, string value)
         {
-            InstrusetItem inselem = new InstrusetItem();
             // Checked before the switch, so the failure text is returned untouched instead of
             // being handed to SV_out or DivTen_out.
             if (value == "读取失败")

@@ -48,7 +48,7 @@ namespace UpperComputer.InstruSetWin
         /// </summary>
         public bool IsRightValue(int parameter_adr, string value)
         {
-            bool b=true;
+            bool isRight=true;
             // Text that is not numeric is rejected before any range check. A numeric value for a
             // slot with no case here is accepted without a range check.
             if (InstrusetItem.IsNumeric(value))
@@ -59,52 +59,52 @@ namespace UpperComputer.InstruSetWin
                     case 3://3//FS1 满度值（Degree）
                         // FS1, BW, THI1 and THR0 use the float-aware check because they may carry
                         // a decimal. The other slots use the integer check.
-                        b = InstrusetItem.IntFloatMaxMin_scope(value, 20, -20);
-                        return b;
+                        isRight = InstrusetItem.IntFloatMaxMin_scope(value, 20, -20);
+                        return isRight;
                     case 4://4//FS2 满度值（Vlaue）
-                        b = InstrusetItem.IntMaxMin_scope(value, 5000, 1);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 5000, 1);
+                        return isRight;
                     case 5://5 //HIS1 回差
-                        b = InstrusetItem.IntMaxMin_scope(value, 3000, 0);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 3000, 0);
+                        return isRight;
                     case 6://6//HIS2 回差
-                        b = InstrusetItem.IntMaxMin_scope(value, 2000, 0);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 2000, 0);
+                        return isRight;
                     case 7://7//EXCI 激磁
-                        b = InstrusetItem.IntMaxMin_scope(value, 120, 2);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 120, 2);
+                        return isRight;
                     case 8://8//ALPH 阻尼系数
-                        b = InstrusetItem.IntMaxMin_scope(value, 99, 0);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 99, 0);
+                        return isRight;
                     case 9://9//BW 滤波带宽
-                        b = InstrusetItem.IntFloatMaxMin_scope(value, 50, 0.1);
-                        return b;
+                        isRight = InstrusetItem.IntFloatMaxMin_scope(value, 50, 0.1);
+                        return isRight;
                     case 11://11//OPCHn 输出内容
-                        b = InstrusetItem.IntMaxMin_scope(value, 200, 0);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 200, 0);
+                        return isRight;
                     case 12://12//OFSn 输出范围
-                        b = InstrusetItem.IntMaxMin_scope(value, 200, 0);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 200, 0);
+                        return isRight;
                     case 14://14//DELY 延时
-                        b = InstrusetItem.IntMaxMin_scope(value, 50, 0);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 50, 0);
+                        return isRight;
                     case 20://20//TECH 技术单位
-                        b = InstrusetItem.IntMaxMin_scope(value, 9999, -1999);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 9999, -1999);
+                        return isRight;
                     case 21://21//EGLO 工程起点
-                        b = InstrusetItem.IntMaxMin_scope(value, 9999, -1999);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 9999, -1999);
+                        return isRight;
                     case 24://24//THI1 继电器回差
-                        b = InstrusetItem.IntFloatMaxMin_scope(value, 100, 0);
-                        return b;
+                        isRight = InstrusetItem.IntFloatMaxMin_scope(value, 100, 0);
+                        return isRight;
                     case 28://28//THR0 零点跟踪阀值
-                        b = InstrusetItem.IntFloatMaxMin_scope(value, 200, 0);
-                        return b;
+                        isRight = InstrusetItem.IntFloatMaxMin_scope(value, 200, 0);
+                        return isRight;
                     case 29://29//P1I1 过程输入 1
-                        b = InstrusetItem.IntMaxMin_scope(value, 9999, 0);
-                        return b;
+                        isRight = InstrusetItem.IntMaxMin_scope(value, 9999, 0);
+                        return isRight;
                     default:
-                        return b;
+                        return isRight;
                 }
             }
             return false;
@@ -154,7 +154,6 @@ namespace UpperComputer.InstruSetWin
 
         public string TranferDisplay(int addr, string value)
         {
-            InstrusetItem instru = new InstrusetItem();
             // This failure text from the read is passed through as is, so it is never run through
             // a numeric conversion.
             if (value == "读取失败") return value;
@@ -376,7 +375,7 @@ namespace UpperComputer.InstruSetWin
 
         private void read_row(int temp)
         {
-            int ccc=temp;
+            int parameter_num=temp;
             
 
             //按段号计算实际参数地址
@@ -385,10 +384,10 @@ namespace UpperComputer.InstruSetWin
                 // Parameters from slot 28 onward repeat once per program segment, seven addresses
                 // apart. With program_num 3 and Tag 28 the device address is 28 + (3 - 1) * 7 =
                 // 42, while segment 1 leaves it unchanged.
-                ccc = temp + (program_num - 1) * 7;
+                parameter_num = temp + (program_num - 1) * 7;
 
             }
-            string string_temp = connect.StartRead(ccc, address);
+            string string_temp = connect.StartRead(parameter_num, address);
             // The device is read at the shifted address, but conversion and the target label use
             // the unshifted slot number, because the per-slot rules only know 0..30.
             string_temp = TranferDisplay(temp, string_temp);//数值显示
@@ -532,21 +531,21 @@ namespace UpperComputer.InstruSetWin
                     return;
                 }
 
-                int ccc=temp;
+                int parameter_num=temp;
 
 
                 if (temp >= 28)
                 {
                     // This shift must stay identical to the one in set_read_Click, so a value is
                     // written to the same address it was read from.
-                    ccc = temp + (program_num-1) * 7;
+                    parameter_num = temp + (program_num-1) * 7;
 
                 }
 
                 // The address and the converted value are sent together. A false result is
                 // reported as a connection problem and nothing is retried.
-                bool falg = connect.StartWrite(ccc, num_set_temp, address);
-                if (falg == false)
+                bool isSucceed = connect.StartWrite(parameter_num, num_set_temp, address);
+                if (isSucceed == false)
                 {
                     MessageBox.Show("设置参数时，连接有误。请检查连接后，重新设置参数。", "提示");
                 }

@@ -406,13 +406,13 @@ namespace UpperComputer.ViewModel
                         foreach (RunningSeries series in SeriesList)
                         lock (graph(series.adr).SyncRoot)
                         {
-                            ((DataPointSeries)series._series).Points.Add(DateTimeAxis.CreateDataPoint(DateTime.Now, temperature(series.adr, series.channel)));   //创建一个新的时间点
+                            series._series.Points.Add(DateTimeAxis.CreateDataPoint(DateTime.Now, temperature(series.adr, series.channel)));   //创建一个新的时间点
                             // This keeps a rolling window of at most 10 points per series. The new
                             // point is added first, so the 11th is trimmed back to 10. With a 2 s
                             // interval the chart spans about 20 s.
-                            if (((DataPointSeries)series._series).Points.Count > 10)                                                                           //如果数据点大于10，则删除第一个数据
+                            if (series._series.Points.Count > 10)                                                                           //如果数据点大于10，则删除第一个数据
                             {
-                                ((DataPointSeries)series._series).Points.RemoveAt(0);                                                                   //一直刷新到最后一个数据
+                                series._series.Points.RemoveAt(0);                                                                   //一直刷新到最后一个数据
                             }
                             // The label setting is reapplied to every series on every tick, so
                             // edit_decimal takes effect at the next sample, not at once. "{1}"

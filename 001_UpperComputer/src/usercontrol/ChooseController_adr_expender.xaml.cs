@@ -255,91 +255,73 @@ namespace UpperComputer.usercontrol
             // one of them gives the same success text. A controller that never answers costs 16
             // tries × 200 ms = 3.2 s before 通讯失败 appears.
             int addr = address_num(adr_title);
-            string str = " ";
             if (test_comm(4097, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4098, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4099, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4100, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4101, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4102, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4103, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4104, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4105, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4106, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4107, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4108, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4109, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4110, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4111, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4112, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else
             {
-                str = "通讯失败";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯失败";
             }
         }
     }

@@ -216,16 +216,13 @@ namespace UpperComputer.usercontrol
         {
             // Probes only register 4097, so a click takes about 200 ms whatever the result.
             int addr = address_num(adr_title);
-            string str = " ";
             if (test_comm(4097, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else
             {
-                str = "通讯失败";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯失败";
             }
         }
 

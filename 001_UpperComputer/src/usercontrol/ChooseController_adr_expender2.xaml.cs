@@ -163,23 +163,19 @@ namespace UpperComputer.usercontrol
             // addr holds the device number and is passed as test_comm's node argument. The
             // register address is the first argument.
             int addr = address_num(adr_title);
-            string str = " ";
             // Probes one register per channel, 4097 and 4098, and stops at the first reply. A
             // silent device costs 2 × 200 = 400 ms before 通讯失败 appears.
             if (test_comm(4097, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else if (test_comm(4098, addr))
             {
-                str = "通讯成功";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯成功";
             }
             else
             {
-                str = "通讯失败";
-                adr_test_return.Text = str;
+                adr_test_return.Text = "通讯失败";
             }
         }
 

@@ -14,7 +14,7 @@ namespace UpperComputer.usercontrol
         public string adr_num
         {
             get { return (string)this.GetValue(adr_num_Property); }
-            set { this.SetValue(adr_num_Property, (string)value); }
+            set { this.SetValue(adr_num_Property, value); }
         }
 
         public NaviExpender()

@@ -10,7 +10,7 @@ namespace UpperComputer.usercontrol
         public string adr_title_s
         {
             get { return (string)this.GetValue(adr_title_Property); }
-            set { this.SetValue(adr_title_Property, (string)value); }
+            set { this.SetValue(adr_title_Property, value); }
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace UpperComputer.usercontrol
             set
             {
                 // The change callback refreshes the layout, also for a binding or SetValue.
-                this.SetValue(channel_num_Property, (int)value);
+                this.SetValue(channel_num_Property, value);
             }
         }
         /// <summary>

@@ -84,126 +84,126 @@ namespace UpperComputer.usercontrol
         /// </summary>
         public void set_channel_display(int adr_num, bool[,] check_list,string type_name)
         {
-            // bl records whether any channel is visible. Type names are pushed only then, so an
-            // address with no channel checked keeps the panels' previous model.
-            bool bl = false;
+            // any_visible records whether any channel is visible. Type names are pushed only
+            // then, so an address with no channel checked keeps the panels' previous model.
+            bool any_visible = false;
             // check_list rows are addresses and columns 0-15 are channels 1-16. An adr_num outside
             // the rows, or fewer than 16 columns, throws IndexOutOfRangeException partway, leaving
             // the earlier panels already updated.
             if (check_list[adr_num, 0])
             {
                 cha_1_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_1_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 1])
             {
                 cha_2_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_2_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 2])
             {
                 cha_3_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_3_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 3])
             {
                 cha_4_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_4_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 4])
             {
                 cha_5_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_5_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 5])
             {
                 cha_6_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_6_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 6])
             {
                 cha_7_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_7_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 7])
             {
                 cha_8_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_8_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 8])
             {
                 cha_9_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_9_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 9])
             {
                 cha_10_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_10_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 10])
             {
                 cha_11_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_11_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 11])
             {
                 cha_12_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_12_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 12])
             {
                 cha_13_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_13_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 13])
             {
                 cha_14_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_14_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 14])
             {
                 cha_15_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_15_list.Visibility = Visibility.Collapsed;
             if (check_list[adr_num, 15])
             {
                 cha_16_list.Visibility = Visibility.Visible;
-                bl = true;
+                any_visible = true;
             }
             else
                 cha_16_list.Visibility = Visibility.Collapsed;
 
-            if(bl)
+            if(any_visible)
                 set_type_names(type_name);
         }
 
@@ -243,7 +243,7 @@ namespace UpperComputer.usercontrol
         {
             if (sender != null && sender is list_adr)
             {
-                list_adr mainmonitor = (list_adr)sender as list_adr;
+                list_adr mainmonitor = (list_adr)sender;
                 mainmonitor.set_adr_num((string)arg.NewValue);
             }
         }
@@ -251,7 +251,7 @@ namespace UpperComputer.usercontrol
         {
             if (sender != null && sender is list_adr)
             {
-                list_adr mainmonitor = (list_adr)sender as list_adr;
+                list_adr mainmonitor = (list_adr)sender;
                 mainmonitor.set_type_names((string)arg.NewValue);
             }
         }
