@@ -31,7 +31,7 @@ namespace UpperComputer
         /// </summary>
         public int address;
         private bool read_success = true;
-        private SetDisplay cc = new SetDisplay();
+        private SetDisplay set_display = new SetDisplay();
 
         public delegate void list_set_ChangeSettingHandler(int _link_number, string _link_name);
         public event list_set_ChangeSettingHandler UpdateControllerSetting;
@@ -160,7 +160,7 @@ namespace UpperComputer
 
                     // The display text depends on the parameter number, so pass the register
                     // number here, not the row index.
-                    return cc.TranferDisplay(parameter_num, Convert.ToString(reading));
+                    return set_display.TranferDisplay(parameter_num, Convert.ToString(reading));
                 }
             }
 
@@ -486,11 +486,11 @@ namespace UpperComputer
             }
             else
             {
-                if (cc.IsRightValue(paremeter_num, parameter_value) == true)
+                if (set_display.IsRightValue(paremeter_num, parameter_value) == true)
                 {
                     // register_value is converted from the text for this parameter. The echo is
                     // compared against it, not against the text the user typed.
-                    int register_value = cc.TranferParameter(paremeter_num, parameter_value);
+                    int register_value = set_display.TranferParameter(paremeter_num, parameter_value);
                     // An echo left from an earlier write of the same value must not count.
                     WBuffer = null;
                     Modbus.WriteCmdOnce(address, paremeter_num, register_value, 6);

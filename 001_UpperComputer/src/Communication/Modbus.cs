@@ -27,29 +27,29 @@ namespace UpperComputer.Communication
         private const int reply_timeout = 500;  //等待仪表应答的最长时间（毫秒）
         private const int display_register = 4096;
 
-        private readonly int[] t = new int[16];
+        private readonly int[] readings = new int[16];
         private readonly AutoResetEvent replied = new AutoResetEvent(false);
         private int read_count;   //巡检读取的寄存器个数（报警状态 + 通道1..最后勾选的通道），0为不读
 
         public byte GNode { get; set; }
         public bool receive_mode { get; set; }
         public int ALM { get; private set; }
-        public int T1 => t[0];
-        public int T2 => t[1];
-        public int T3 => t[2];
-        public int T4 => t[3];
-        public int T5 => t[4];
-        public int T6 => t[5];
-        public int T7 => t[6];
-        public int T8 => t[7];
-        public int T9 => t[8];
-        public int T10 => t[9];
-        public int T11 => t[10];
-        public int T12 => t[11];
-        public int T13 => t[12];
-        public int T14 => t[13];
-        public int T15 => t[14];
-        public int T16 => t[15];
+        public int T1 => readings[0];
+        public int T2 => readings[1];
+        public int T3 => readings[2];
+        public int T4 => readings[3];
+        public int T5 => readings[4];
+        public int T6 => readings[5];
+        public int T7 => readings[6];
+        public int T8 => readings[7];
+        public int T9 => readings[8];
+        public int T10 => readings[9];
+        public int T11 => readings[10];
+        public int T12 => readings[11];
+        public int T13 => readings[12];
+        public int T14 => readings[13];
+        public int T15 => readings[14];
+        public int T16 => readings[15];
 
         public Modbus()
         {
@@ -211,7 +211,7 @@ namespace UpperComputer.Communication
                 ALM = Register(buffer, 0) & 0x03;
                 for (int k = 1; k < read_count; k++)
                 {
-                    t[k - 1] = Register(buffer, k);
+                    readings[k - 1] = Register(buffer, k);
                 }
             }
             replied.Set();
@@ -227,9 +227,9 @@ namespace UpperComputer.Communication
         /// </summary>
         public void ClearMBDataTable()
         {
-            for (int i = 0; i < t.Length; i++)
+            for (int i = 0; i < readings.Length; i++)
             {
-                t[i] = 0x6FFF;
+                readings[i] = 0x6FFF;
             }
             ALM = 0;
         }
@@ -259,7 +259,7 @@ namespace UpperComputer.Communication
             if (len != 8) return;
             test_buff = new byte[len];
             Array.Copy(buffer, test_buff, len);
-            t[0] = (short)(buffer[1] << 8 | buffer[0]);
+            readings[0] = (short)(buffer[1] << 8 | buffer[0]);
             ALM = buffer[5] & 0x03;
             replied.Set();
         }

@@ -18,7 +18,7 @@ namespace UpperComputer.Communication
         // 读取的内容
         private static int reading = 0;
         private bool read_success = true;
-        SetDisplay cc = new SetDisplay();
+        SetDisplay set_display = new SetDisplay();
 
         //串口接收函数：校验数据并按功能码保存读写返回内容
         public static void SetDataReceive(byte[] buff, int buffLen)

@@ -18,7 +18,7 @@ namespace UpperComputer.ViewModel
         /// <summary>
         /// These backing fields are static, so every MainViewModel instance shares the same 64
         /// charts. Set raises PropertyChanged only on the instance whose setter runs, so a view
-        /// bound to another instance is not told when set_plot_ replaces a model.
+        /// bound to another instance is not told when set_plots replaces a model.
         /// </summary>
         private static PlotModel graph_adr0, graph_adr1, graph_adr2, graph_adr3, graph_adr4, graph_adr5, graph_adr6, graph_adr7, graph_adr8, graph_adr9,
                             graph_adr10, graph_adr11, graph_adr12, graph_adr13, graph_adr14, graph_adr15, graph_adr16, graph_adr17, graph_adr18, graph_adr19,
@@ -372,12 +372,12 @@ namespace UpperComputer.ViewModel
         /// </summary>
         private static ObservableCollection<RunningSeries> SeriesList = new ObservableCollection<RunningSeries>();
         /// <summary>
-        /// The charts must exist before the loop starts. set_plot_ runs first because the loop and
+        /// The charts must exist before the loop starts. set_plots runs first because the loop and
         /// refrash_plot call methods on graph_adr fields directly and would throw on null.
         /// </summary>
         public MainViewModel()
         {
-            set_plot_();
+            set_plots();
 
             LineSeries lineSeries = new LineSeries() {  MarkerType = MarkerType.Circle   };   
             lineSeries.InterpolationAlgorithm = OxyPlot.InterpolationAlgorithms.CanonicalSpline;
@@ -460,26 +460,26 @@ namespace UpperComputer.ViewModel
         /// edit_time_interval.
         /// </summary>
         static private int interval_time = 1;
-        private DateTimeAxis y_axis()
+        private DateTimeAxis x_axis()
         {
             // The time axis, at the bottom by default. It spans whatever the kept points cover.
-            DateTimeAxis axisLeft = new DateTimeAxis();
+            DateTimeAxis axisBottom = new DateTimeAxis();
             // Ticks show only minutes and seconds, which suits a window of a few samples. Spans of
             // an hour or more would repeat labels.
-            axisLeft.StringFormat = "mm分ss秒";
-            return axisLeft;
+            axisBottom.StringFormat = "mm分ss秒";
+            return axisBottom;
         }
-        private LinearAxis x_axis()
+        private LinearAxis y_axis()
         {
             // The temperature axis on the left, fitted to the values. The 0.2 paddings add 20% of
             // the span on each side.
-            var axisBottom = new LinearAxis()
+            var axisLeft = new LinearAxis()
             {
                 Position = AxisPosition.Left,//温度 纵轴显示
                 MaximumPadding = 0.2,
                 MinimumPadding = 0.2
             };
-            return axisBottom;
+            return axisLeft;
         }
         /// <summary>
         /// Whether point values are drawn as labels. It is read once per sampling tick.
@@ -489,22 +489,22 @@ namespace UpperComputer.ViewModel
         /// Static copy of the axis factory, needed because set_plot uses it and static members
         /// cannot call the instance versions.
         /// </summary>
-        private static DateTimeAxis y_axis_()
+        private static DateTimeAxis x_axis_()
         {
-            DateTimeAxis axisLeft = new DateTimeAxis();
-            axisLeft.StringFormat = "mm分ss秒";
-            return axisLeft;
+            DateTimeAxis axisBottom = new DateTimeAxis();
+            axisBottom.StringFormat = "mm分ss秒";
+            return axisBottom;
         }
-        private static LinearAxis x_axis_()
+        private static LinearAxis y_axis_()
         {
-            // Same left temperature axis and 20% padding as x_axis, for use by set_plot.
-            var axisBottom = new LinearAxis()
+            // Same left temperature axis and 20% padding as y_axis, for use by set_plot.
+            var axisLeft = new LinearAxis()
             {
                 Position = AxisPosition.Left,//温度 纵轴显示
                 MaximumPadding = 0.2,
                 MinimumPadding = 0.2
             };
-            return axisBottom;
+            return axisLeft;
         }
 
         //通过测点地址及通道得到对应的实时值
@@ -744,8 +744,8 @@ namespace UpperComputer.ViewModel
                 model = new PlotModel() { Title = "曲线监控", Subtitle = "地址：" + adr_num.ToString() };
                 // Each model gets new axis objects from the static helpers, so no two charts share
                 // axis state such as range or zoom.
-                model.Axes.Add(y_axis_());
                 model.Axes.Add(x_axis_());
+                model.Axes.Add(y_axis_());
                 return model;
             }
         }
@@ -754,7 +754,7 @@ namespace UpperComputer.ViewModel
         /// PropertyChanged. It runs on every construction and replaces all 64 models, together with
         /// any series they held.
         /// </summary>
-        private void set_plot_()
+        private void set_plots()
         {
             Graph_adr0 = set_plot(0);
             Graph_adr1 = set_plot(1);
