@@ -15,10 +15,8 @@ namespace UpperComputer.Data
         {
             try
             {
-                // A missing key makes AppSettings return null and ToString throw, so a missing key
-                // comes back as null.
-                string settingValue = ConfigurationManager.AppSettings[settingName].ToString();
-                return settingValue;
+                // A missing key makes AppSettings return null.
+                return ConfigurationManager.AppSettings[settingName];
             }
             catch (Exception)
             {

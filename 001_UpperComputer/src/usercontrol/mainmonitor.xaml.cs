@@ -119,8 +119,8 @@ namespace UpperComputer.usercontrol
 
         private void Set_Name_Click(object sender, RoutedEventArgs e)
         {
-            int adr = Convert.ToInt32(Adr.Text.ToString());
-            int cha = Convert.ToInt32(Cha.Text.ToString());
+            int adr = Convert.ToInt32(Adr.Text);
+            int cha = Convert.ToInt32(Cha.Text);
             Setname setname = new Setname(); // 实例化设置名称框
             setname.setAddress(adr,cha);
             setname.list_set_name.Text = linkname.Text;
