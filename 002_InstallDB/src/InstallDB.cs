@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Configuration.Install;
 using System.IO;
 using System.Windows.Forms;
@@ -11,7 +10,7 @@ namespace InstallDB
 {
     // Include InstallerClass Attribute
     [System.ComponentModel.RunInstallerAttribute(true)]
-    public class InstallDB : System.Configuration.Install.Installer
+    public class InstallDB : Installer
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -37,10 +36,9 @@ namespace InstallDB
             LogWrite("设置数据库参数");
             LogWrite("设置数据库完成");
             LogWrite("开始设置地址参数");
-            DateTime dtsj = DateTime.Now;
             // The format has fixed year-month-day fields with literal dashes, always 10
             // characters.
-            string xzsj = dtsj.ToString("yyyy-MM-dd");
+            string xzsj = DateTime.Now.ToString("yyyy-MM-dd");
 
             string FileLocation = Context.Parameters["targetdir"];
             // targetdir must be non-empty; a trailing backslash is dropped, so "C:\App\" is stored
@@ -87,9 +85,7 @@ namespace InstallDB
         {
             try
             {//创建->HKEY_LOCAL_MACHINE-SOFTWARE下的应用项
-                RegistryKey HKEY_LOCAL_MACHINE = Registry.LocalMachine;//表示HKEY_LOCAL_MACHINE
-                RegistryKey HKEY_CURRENT_USER = Registry.CurrentUser;
-                RegistryKey LOCAL_MACHINE_SOFTWARE = HKEY_LOCAL_MACHINE.OpenSubKey("SOFTWARE", true);
+                RegistryKey LOCAL_MACHINE_SOFTWARE = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
                 // CreateSubKey also opens the key if it already exists.
                 RegistryKey appKey = LOCAL_MACHINE_SOFTWARE.CreateSubKey("TorroBex");
                 appKey.Close();
@@ -98,7 +94,7 @@ namespace InstallDB
             catch (Exception ex)
             {
                 LogWrite(ex.ToString());
-                System.Windows.Forms.MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -111,9 +107,7 @@ namespace InstallDB
             // failed write.
             try
             {//注册表增加数据->HKEY_LOCAL_MACHINE-SOFTWARE
-                RegistryKey HKEY_LOCAL_MACHINE = Registry.LocalMachine;//表示HKEY_LOCAL_MACHINE
-                RegistryKey HKEY_CURRENT_USER = Registry.CurrentUser;
-                RegistryKey LOCAL_MACHINE_SOFTWARE = HKEY_LOCAL_MACHINE.OpenSubKey("SOFTWARE", true);
+                RegistryKey LOCAL_MACHINE_SOFTWARE = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
                 RegistryKey appKey = LOCAL_MACHINE_SOFTWARE.OpenSubKey(keyname, true);
                 appKey.SetValue(name, tovalue);
                 appKey.Close();
@@ -122,7 +116,7 @@ namespace InstallDB
             catch (Exception ex)
             {
                 LogWrite(ex.ToString());
-                System.Windows.Forms.MessageBox.Show(ex.ToString() + keyname + name + tovalue);
+                MessageBox.Show(ex.ToString() + keyname + name + tovalue);
             }
         }
 
@@ -132,10 +126,9 @@ namespace InstallDB
         string GetRegistData(string keyname, string name)
         {
             string registData;
-            RegistryKey HKEY_LOCAL_MACHINE = Registry.LocalMachine;//表示HKEY_LOCAL_MACHINE
             // Opening SOFTWARE for writing sits outside the try, so the caller must be able to
             // write to HKEY_LOCAL_MACHINE.
-            RegistryKey LOCAL_MACHINE_SOFTWARE = HKEY_LOCAL_MACHINE.OpenSubKey("SOFTWARE", true);
+            RegistryKey LOCAL_MACHINE_SOFTWARE = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
             RegistryKey appKey = LOCAL_MACHINE_SOFTWARE.OpenSubKey(keyname, true);
             try
             {
