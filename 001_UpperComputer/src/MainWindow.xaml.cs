@@ -84,8 +84,7 @@ namespace UpperComputer
 
         private List<Instru_info> GetInstruInfo()/*恢复选择的监测仪表*/
         {
-            List<Instru_info> Instru_Info = new List<Instru_info>();
-            Instru_Info = UpperComputer.Data.AccessDB.GetInstruInfor();
+            List<Instru_info> Instru_Info = UpperComputer.Data.AccessDB.GetInstruInfor();
             if (Instru_Info.Count != 0)
             {
                 foreach (Instru_info info in Instru_Info)

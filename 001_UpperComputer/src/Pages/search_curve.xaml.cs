@@ -235,9 +235,7 @@ namespace UpperComputer.Pages
             DateTime end = end_time.get_datetime();
             AccessDB ado = new AccessDB();
 
-            bool check = false;
-
-            check = search_checked_item.search_check(search_ischeck, search_adr_ischeck);
+            search_checked_item.search_check(search_ischeck, search_adr_ischeck);
             checked_adr_num = 0;
             try
             {
