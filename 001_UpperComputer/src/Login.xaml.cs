@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
-using System.Configuration;
 using UpperComputer.Data;
 
 namespace UpperComputer
@@ -19,31 +18,6 @@ namespace UpperComputer
             Thread.Sleep(2000);
         }
 
-        #region 登陆设置
-        public static string GetSettingString(string settingName)
-        {
-            try
-            {
-                return ConfigurationManager.AppSettings[settingName];
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-
-
-        }
-        public static void UpdateSettingString(string settingName, string valueName)
-        {
-            Configuration config1 = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
-             if (ConfigurationManager.AppSettings[settingName] != null)
-                 config1.AppSettings.Settings.Remove(settingName);
-             config1.AppSettings.Settings.Add(settingName, valueName);
-             config1.Save(ConfigurationSaveMode.Modified);
-
-             System.Configuration.ConfigurationManager.RefreshSection("appSettings");
-         }
-        #endregion
         #region 登陆
         private void btn_login_Click(object sender, System.Windows.RoutedEventArgs e)
             {
@@ -59,7 +33,7 @@ namespace UpperComputer
                 }
                 else if (!App.watch_dog)
                     MessageBox.Show("请插入加密狗", "提示");
-                else if (name_txt == Login.GetSettingString("userName") && PasswordHash.Verify(pwd_txt, Login.GetSettingString("password")))
+                else if (name_txt == Setting.GetSettingString("userName") && PasswordHash.Verify(pwd_txt, Setting.GetSettingString("password")))
                 {
                     MainWindow mainwindow = new MainWindow();
                     this.Close();
@@ -88,9 +62,9 @@ namespace UpperComputer
             string pwd_newtxt = this.txt_Pwd_new.Password;
 
             // The password is kept as a salted hash, never as plain text.
-            if (PasswordHash.Verify(pwd_txt, Login.GetSettingString("password")))
+            if (PasswordHash.Verify(pwd_txt, Setting.GetSettingString("password")))
             {
-                Login.UpdateSettingString("password", PasswordHash.Hash(pwd_newtxt));
+                Setting.UpdateSettingString("password", PasswordHash.Hash(pwd_newtxt));
                 MessageBox.Show("修改成功", "请登录！");
             }
             else
